@@ -4,19 +4,19 @@ using System.Linq;
 
 namespace Archiver
 {
-    public class ClassTableData
+    public class ClassTable
     {
         private List<List<string>> m_sllData;
         private int m_iColumns, m_iRows;
 
         // Constructors
 
-        public ClassTableData()
+        public ClassTable()
         {
             Clear();
         }
 
-        public ClassTableData(int iColumns, int iRows)
+        public ClassTable(int iColumns, int iRows)
         {
             Clear();
             SetRanges(iColumns, iRows);
@@ -41,6 +41,29 @@ namespace Archiver
             }
 
             return m_sllData[iRow][iColumn];
+        }
+
+        public string GetValue(int iColumn, int iRow)
+        {
+            return GetData(iColumn, iRow);
+        }
+
+        public double GetValueAsDouble(int iColumn, int iRow)
+        {
+            double dValue;
+
+            double.TryParse(GetData(iColumn, iRow), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dValue);
+            return dValue;
+        }
+
+        public int GetColumns()
+        {
+            return m_iColumns;
+        }
+
+        public int GetRows()
+        {
+            return m_iRows;
         }
 
         public bool SetData(int iColumn, int iRow, string sValue)
@@ -180,7 +203,7 @@ namespace Archiver
 
         // Copy/Merge operations
 
-        public bool CopyTo(ClassTableData tDestionation)
+        public bool CopyTo(ClassTable tDestionation)
         {
             if (m_sllData == null)
             {
@@ -199,7 +222,7 @@ namespace Archiver
             return true;
         }
 
-        public bool AppendTo(ClassTableData tDestionation)
+        public bool AppendTo(ClassTable tDestionation)
         {
             // Append data to the end of destionation
 
