@@ -525,7 +525,9 @@ namespace Archiver
             {
                 // Only these five characters are removed; colons, backslashes and asterisks stay,
                 // so drive and folder separators survive.
-                result = sFileName.Replace("<", "").Replace(">", "").Replace("|", "").Replace("?", "").Replace("/", "");
+                result = sFileName.Replace("<", "").Replace(">", "").Replace("|", "").Replace("?", "");
+                // a slash is the path separator under Mono and stays there
+                result = Path.DirectorySeparatorChar == '/' ? result : result.Replace("/", "");
             }
             catch (Exception)
             {

@@ -366,7 +366,9 @@ namespace Archiver
         {
             try
             {
-                return sFileName.Replace("<", "").Replace(">", "").Replace("|", "").Replace("?", "").Replace("/", "");
+                sFileName = sFileName.Replace("<", "").Replace(">", "").Replace("|", "").Replace("?", "");
+                // a slash is the path separator under Mono and stays there
+                return Path.DirectorySeparatorChar == '/' ? sFileName : sFileName.Replace("/", "");
             }
             catch (Exception) { return sFileName; }
         }

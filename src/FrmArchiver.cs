@@ -55,6 +55,8 @@ namespace Archiver
             m_tImageList.ColorDepth = ColorDepth.Depth32Bit;
             m_tImageList.Images.Add(Properties.Resources.img_information_icon);
             m_tImageList.Images.Add(Properties.Resources.img_error_icon);
+            // the thumb cache disposes each image it adds, so the list has to copy them at once
+            m_tImageList.Handle.ToString();
             m_tThumbcache = new ClassThumbcache(ref m_tImageList, m_tImageList.Images.Count);
             LisFiles.SmallImageList = m_tImageList;
 
@@ -430,6 +432,9 @@ namespace Archiver
 
             string sZIPFileName = tArchiving.m_bArchiveToZIPFile ? tArchiving.GetZIPToFileName(m_tOptions.m_sPathSeparator) : "";
             ClassZIP tZIP = new ClassZIP();
+
+            if (tArchiving.m_bArchiveToZIPFile)
+                Directory.CreateDirectory(Path.GetDirectoryName(sZIPFileName));
 
             for (int i = 0; i < tArchiving.m_slFiles.Count && !bCancel; i++)
             {
