@@ -73,6 +73,7 @@ namespace Archiver
 
         private void FrmTagFiles_FormClosing (object sender, FormClosingEventArgs e)
         {   m_tOptions.m_bId3TagsConfirmChanges = ChkConfirmChanges.Checked;
+            SetId3Settings();
 
             m_tOptions.m_tPosId3TagsForm.GetFromForm(this, false);
         }
