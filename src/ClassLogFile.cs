@@ -101,9 +101,13 @@ namespace Archiver
                 // Process.Start with a file path opens it in the program associated with its type;
                 // Mono finds xdg-open for that but does not start it, so it is started by name there.
                 if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
                     Process.Start("xdg-open", "\"" + m_sFileName + "\"");
+                }
                 else
+                {
                     Process.Start(m_sFileName);
+                }
             }
             catch (Exception)
             {
