@@ -723,6 +723,19 @@ namespace Archiver
         // ------------------------------------------------------------------------
         // internal helper
         // ------------------------------------------------------------------------
+        private int IndexOfEntry(string sMarker, int iBegin)
+        {
+            // A search position left behind a body that has since become shorter finds nothing.
+            int iIndex = m_sXMLData.IndexOf(sMarker, Math.Min(iBegin, m_sXMLData.Length));
+
+            // In INI style a marker right after a name character ends a longer entry name.
+            while (!m_bXMLStyle && (iIndex > 0) && !char.IsWhiteSpace(m_sXMLData[iIndex - 1]))
+            {
+                iIndex = m_sXMLData.IndexOf(sMarker, iIndex + 1);
+            }
+            return iIndex;
+        }
+        // ------------------------------------------------------------------------
         private string FindString(int iBegin, string sSearchVal)
         {
             string sTemp;
@@ -738,7 +751,7 @@ namespace Archiver
                 sTemp = sSearchVal + "=\"";
             }
 
-            iIndexBegin = m_sXMLData.IndexOf(sTemp, iBegin);
+            iIndexBegin = IndexOfEntry(sTemp, iBegin);
             if (iIndexBegin == -1)
             {
                 return "";
@@ -785,7 +798,7 @@ namespace Archiver
                 sTemp = sSearchVal + "=\"";
             }
 
-            iIndexBegin = m_sXMLData.IndexOf(sTemp, iBegin);
+            iIndexBegin = IndexOfEntry(sTemp, iBegin);
             if (iIndexBegin == -1)
             {
                 return false;
@@ -827,15 +840,13 @@ namespace Archiver
                 sTemp = "[" + sSearchVal + "]";
             }
 
-            iIndexBegin = m_sXMLData.IndexOf(sTemp, iBegin);
+            iIndexBegin = IndexOfEntry(sTemp, iBegin);
             if (iIndexBegin == -1)
             {
                 return "";
             }
 
-            // Assumes the header is followed by the two characters of CINIT_LINEFEED, as
-            // SubEntryBegin writes it.
-            iIndexBegin += sTemp.Length + 2;    // skip carriage return + linefeed
+            iIndexBegin += sTemp.Length;
             if (m_bXMLStyle == true)
             {
                 sTemp = "<" + sSubSearchVal + ">";
@@ -846,7 +857,7 @@ namespace Archiver
             }
 
             // The entry is searched from just after the group header.
-            iIndexBegin = m_sXMLData.IndexOf(sTemp, iIndexBegin);
+            iIndexBegin = IndexOfEntry(sTemp, iIndexBegin);
             if (iIndexBegin == -1)
             {
                 return "";
@@ -919,7 +930,7 @@ namespace Archiver
             }
 
             // The first occurrence of the opening marker is the entry that gets replaced.
-            iIntro = m_sXMLData.IndexOf(sHelper, 0);
+            iIntro = IndexOfEntry(sHelper, 0);
             if (iIntro == -1)
             {
                 return false;

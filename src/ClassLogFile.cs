@@ -168,7 +168,10 @@ namespace Archiver
 
                 sLocal = sLine + CLOG_LINEFEED;
 
-                AppendTextToFile(m_sFileName, sLocal);
+                if (AppendTextToFile(m_sFileName, sLocal) == false)
+                {
+                    return false;
+                }
 
             }
             catch (Exception)
@@ -184,11 +187,11 @@ namespace Archiver
 
             try
             {
-                string sFolder = Path.GetDirectoryName(m_sFileName);
+                string sFolder = Path.GetDirectoryName(Path.GetFullPath(m_sFileName));
                 string sFileNameOnly = Path.GetFileNameWithoutExtension(m_sFileName);
                 string sExtension = Path.GetExtension(m_sFileName);
 
-                // The archive stays in the same folder as the log.
+                // The archive stays in the same folder as the log, the current one for a bare name.
                 sTo = sFolder + m_sPathSeparator + sFileNameOnly + DateTime.Now.ToString(CLOG_FILENAMEDATE_FORMAT) + sExtension;
 
                 // File.Move throws when the target already exists, which is reported as false.
@@ -208,17 +211,18 @@ namespace Archiver
 
             try
             {
-                string sFolder = Path.GetDirectoryName(m_sFileName);
+                string sFolder = Path.GetDirectoryName(Path.GetFullPath(m_sFileName));
                 string sFileNameOnly = Path.GetFileNameWithoutExtension(m_sFileName);
+                string sExtension = Path.GetExtension(m_sFileName);
 
                 saFiles = Directory.GetFiles(sFolder);
                 foreach(string sEntry in saFiles)
                 {
                     sFileName = sEntry; // possibly relative or absolut
 
-                    // Deletes each file in the log's folder whose path contains the log's base
-                    // name, which includes archived copies.
-                    if (sFileName.Contains(sFileNameOnly))
+                    // Deletes each file in the log's folder whose name starts with the log's base
+                    // name and ends with its extension, which includes archived copies.
+                    if (Path.GetFileName(sFileName).StartsWith(sFileNameOnly) && sFileName.EndsWith(sExtension))
                     {
                         File.Delete(sFileName);
                     }

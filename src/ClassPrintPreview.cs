@@ -163,6 +163,7 @@ namespace Archiver
             {
                 // create a font
                 fSize = m_iGraphicHeight * CPPRV_HEADERPAGES_FONT_PERC;
+                tFont.Dispose();
                 tFont = new Font(m_tFont.Name, fSize, m_tFont.Style, GraphicsUnit.Pixel);
 
                 // process the values
@@ -173,6 +174,10 @@ namespace Archiver
                 m_tGraphic.DrawString(strTitle, tFont, tBrush, m_iGraphicWidth - iOffset2 - iStrWidth,
                                       m_iGraphicHeight / iOffset - 2 * (m_iGraphicHeight / 45));
             }
+
+            tFont.Dispose();
+            tBrush.Dispose();
+            tPen.Dispose();
         }
 
         public int DrawTable(int iStartRow)
@@ -321,8 +326,13 @@ namespace Archiver
                                            m_iGraphicWidth - 2 * iOffset2 + 2,
                                        iHeight * (CPPRV_LINECOUNT - iLine) + 2);
 
-                m_tGraphic.FillRectangle(new SolidBrush(Color.White), tRectangle);
+                m_tGraphic.FillRectangle(Brushes.White, tRectangle);
             }
+
+            tFont.Dispose();
+            tBrush.Dispose();
+            tPen.Dispose();
+            StrFormat.Dispose();
 
             // return the last row
             return iRealStart;

@@ -239,6 +239,13 @@ namespace Archiver
             tDestionation.m_iColumns = Math.Max(tDestionation.m_iColumns, m_iColumns);
             tDestionation.m_iRows += m_iRows;
 
+            // Every row gets the common column count
+            foreach (List<string> s in tDestionation.m_sllData)
+            {
+                while (s.Count < tDestionation.m_iColumns)
+                    s.Add("");
+            }
+
             return true;
         }
 

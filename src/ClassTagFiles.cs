@@ -406,7 +406,7 @@ namespace Archiver
          if ( m_bTagByArtistFileName == true )
             sValue = Path.GetFileNameWithoutExtension( sFileName );
          else
-            sValue = Path.GetFileNameWithoutExtension( Path.GetDirectoryName( sFileName ) );
+            sValue = Path.GetFileName( Path.GetDirectoryName( sFileName ) );
 
          return ( GetSubString( sValue, m_iTagByArtistStart, m_iTagByArtistEnd ) );
       }
@@ -489,7 +489,7 @@ namespace Archiver
          if ( m_bTagByAlbumFileName == true )
             sValue = Path.GetFileNameWithoutExtension( sFileName );
          else
-            sValue = Path.GetFileNameWithoutExtension( Path.GetDirectoryName( sFileName ) );
+            sValue = Path.GetFileName( Path.GetDirectoryName( sFileName ) );
 
          return ( GetSubString( sValue, m_iTagByAlbumStart, m_iTagByAlbumEnd ) );
       }

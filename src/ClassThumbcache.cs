@@ -198,7 +198,8 @@ namespace Archiver
             {
                 iAreaWidth = ThumbnailImageList.ImageSize.Width;
                 iAreaHeight = ThumbnailImageList.ImageSize.Height;
-                if (ThumbnailImageList.ImageSize.Width > ThumbnailImageList.ImageSize.Height) // Default is for tall - portrait images, if not
+                if ((double)tImageListDefaults.ImageSize.Width / tImageListDefaults.ImageSize.Height <
+                    (double)ThumbnailImageList.ImageSize.Width / ThumbnailImageList.ImageSize.Height) // Default is narrower than the thumbnail, fit to its height
                 {
                     iAreaWidth = (int)(iAreaHeight * ((double)tImageListDefaults.ImageSize.Width / (double)tImageListDefaults.ImageSize.Height));
                 }

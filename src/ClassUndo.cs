@@ -177,7 +177,7 @@ namespace Archiver
             {
                 sFilenameDate = "";
                 sExtension = "";
-                string directoryName = Path.GetDirectoryName(sFileName);
+                string directoryName = Path.GetDirectoryName(Path.GetFullPath(sFileName));
                 sFilenameDate = Path.GetFileNameWithoutExtension(sFileName);
                 sExtension = Path.GetExtension(sFileName);
 

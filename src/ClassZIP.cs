@@ -22,11 +22,11 @@ namespace Archiver
                 if (slFiles == null)
                     return false;
 
-                ZipArchive tZIPFile = ZipFile.Open(sZIPFileName, ZipArchiveMode.Create);
-                for (int i = 0; i < slFiles.Count; i++)
-                    tZIPFile.CreateEntryFromFile(slFiles[i], sFilePath + Path.GetFileName(slFiles[i])); // Add file to archive with path specified
-
-                tZIPFile.Dispose(); // Close file
+                using (ZipArchive tZIPFile = ZipFile.Open(sZIPFileName, ZipArchiveMode.Create)) // Closed also on error
+                {
+                    for (int i = 0; i < slFiles.Count; i++)
+                        tZIPFile.CreateEntryFromFile(slFiles[i], sFilePath + Path.GetFileName(slFiles[i])); // Add file to archive with path specified
+                }
                 return true;
             }
             catch (Exception)
@@ -44,10 +44,10 @@ namespace Archiver
                     return CreateZIPFile(sZIPFileName, new List<string> { sFileName }, sFilePath); // Just create it
                 }
 
-                ZipArchive tZIPFile = ZipFile.Open(sZIPFileName, ZipArchiveMode.Update);
-                tZIPFile.CreateEntryFromFile(sFileName, sFilePath + Path.GetFileName(sFileName));
-
-                tZIPFile.Dispose(); // Close file
+                using (ZipArchive tZIPFile = ZipFile.Open(sZIPFileName, ZipArchiveMode.Update)) // Closed also on error
+                {
+                    tZIPFile.CreateEntryFromFile(sFileName, sFilePath + Path.GetFileName(sFileName));
+                }
                 return true;
             }
             catch (Exception)
@@ -65,11 +65,10 @@ namespace Archiver
                     return false;
                 }
 
-                ZipArchive tZIPFile = ZipFile.Open(sZIPFileName, ZipArchiveMode.Update);
-
-                tZIPFile.GetEntry(sFileName).Delete(); // Delete entry from in archive
-
-                tZIPFile.Dispose(); // Close file
+                using (ZipArchive tZIPFile = ZipFile.Open(sZIPFileName, ZipArchiveMode.Update)) // Closed also on error
+                {
+                    tZIPFile.GetEntry(sFileName).Delete(); // Delete entry from in archive
+                }
                 return true;
             }
             catch (Exception)

@@ -346,6 +346,7 @@ namespace Archiver
 					CbbOrder.Items.Add(m_tOptions.m_tDefaults.m_slArchiveOrders[iOrder]);
 				}
 			}
+			tForm.Dispose();
 		}
 
 		/// <summary>

@@ -181,7 +181,7 @@ namespace Archiver
                 else if ((m_tTextCtrl.SelectionStart > 0) && (m_tTextCtrl.SelectionLength == 0) &&
                         (m_tTextCtrl.SelectionStart + 1 < m_tTextCtrl.Text.Length))
                 {
-                    iOffset = m_tTextCtrl.SelectionStart + 1;
+                    iOffset = m_tTextCtrl.SelectionStart;
                 }
 
                 if (ChkFindCaseSensitive.Checked == false)
@@ -322,28 +322,35 @@ namespace Archiver
                 return;
             }
 
-            if (ChkRegex.Checked == false)
+            try
             {
-                if (ChkFindCaseSensitive.Checked == true)
+                if (ChkRegex.Checked == false)
                 {
-                    sText = sText.Replace(CbbFind.Text, CbbReplace.Text);
+                    if (ChkFindCaseSensitive.Checked == true)
+                    {
+                        sText = sText.Replace(CbbFind.Text, CbbReplace.Text);
+                    }
+                    else
+                    {
+                        sText = Regex.Replace(sText, Regex.Escape(CbbFind.Text), CbbReplace.Text.Replace("$", "$$"), RegexOptions.IgnoreCase);
+                    }
                 }
                 else
                 {
-                    sText = Regex.Replace(sText, Regex.Escape(CbbFind.Text), CbbReplace.Text.Replace("$", "$$"), RegexOptions.IgnoreCase);
+                    if (ChkFindCaseSensitive.Checked == true)
+                    {
+                        sText = Regex.Replace(sText, CbbFind.Text, CbbReplace.Text);
+                    }
+                    else
+                    {
+                        sText = Regex.Replace(sText, CbbFind.Text, CbbReplace.Text, RegexOptions.IgnoreCase);
+                    }
+                    
                 }
             }
-            else
+            catch (Exception)
             {
-                if (ChkFindCaseSensitive.Checked == true)
-                {
-                    sText = Regex.Replace(sText, CbbFind.Text, CbbReplace.Text);
-                }
-                else
-                {
-                    sText = Regex.Replace(sText, CbbFind.Text, CbbReplace.Text, RegexOptions.IgnoreCase);
-                }
-                
+                return;
             }
 
             if (sText != m_tTextCtrl.Text)

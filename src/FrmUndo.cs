@@ -519,6 +519,11 @@ namespace Archiver
                     }
                 }
             } // loaded
+            else
+            {
+                // an undo file that cannot be read counts as failed and is kept
+                nFails++;
+            }
 
             // buttons, list
             EnableButtons(true);
@@ -530,8 +535,7 @@ namespace Archiver
                 sMessage = string.Format(m_sMUndoFailed, nFails);
                 // This is shown after the buttons are enabled again, and the undo file is kept so
                 // the failed entries stay listed. With no failures, the else branch calls
-                // BtnRemove_Click, which deletes the file and rescans. If LoadFromFile fails, no
-                // entry runs, nFails stays 0, and that branch deletes the file too.
+                // BtnRemove_Click, which deletes the file and rescans.
                 tBox.DoMessageBox(sMessage, MessageBoxType.MBT_ERROR);
             }
             else

@@ -73,5 +73,26 @@ namespace Archiver.Tests
                     Assert.Equal(new[] { "2019/03/a.jpg", "2021/11/b.jpg" }, tZIP.Entries.Select(tEntry => tEntry.FullName).OrderBy(s => s));
             }
         }
+
+        [Fact]
+        public void ZIPFileIsReleasedWhenAFileCannotBeAddedOrAnEntryIsMissing()
+        {
+            using (ClassTestHelper tHelper = new ClassTestHelper())
+            {
+                string sBase = Path.Combine(tHelper.m_sFolder, "archive");
+                string sZIPFileName = Path.Combine(sBase, "2019", "03", "a.zip");
+                tHelper.AddFile("c.jpg");
+                ClassArchiving tArchiving = CreateArchiving(tHelper, sBase);
+                tArchiving.m_bArchiveToZIPFile = true;
+                File.Delete(Path.Combine(tHelper.m_sFolder, "b.jpg"));
+
+                Assert.Equal(2, tHelper.m_tForm.ArchiveFiles(tArchiving));
+
+                Assert.False(new ClassZIP().DeleteFromZIPFile(sZIPFileName, "missing.jpg"));
+                Assert.True(new ClassZIP().DeleteFromZIPFile(sZIPFileName, "2019/03/a.jpg"));
+                using (ZipArchive tZIP = ZipFile.OpenRead(sZIPFileName))
+                    Assert.Equal("c.jpg", Assert.Single(tZIP.Entries).Name);
+            }
+        }
     }
 }

@@ -94,5 +94,41 @@ namespace Archiver.Tests
                     Assert.Equal(2, tZIP.Entries.Count);
             }
         }
+
+        [Fact]
+        public void RenameToZIPFileWithAMissingFileFailsAndReleasesTheZIPFile()
+        {
+            using (ClassTestHelper tHelper = new ClassTestHelper())
+            {
+                tHelper.AddFile("a.txt");
+                File.Delete(tHelper.AddFile("b.txt"));
+                ClassRenaming tRenaming = CreateRenaming(tHelper);
+                tRenaming.m_slFiles.Add(Path.Combine(tHelper.m_sFolder, "b.txt"));
+                tRenaming.m_bRenameToZIPFile = true;
+
+                Assert.Equal(0, tHelper.m_tForm.RenameFiles(tRenaming));
+
+                File.Open(Path.Combine(tHelper.m_sFolder, "img_.zip"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            }
+        }
+
+        [Fact]
+        public void ReplaceAllWithAMalformedRegExLeavesTheText()
+        {
+            using (ClassTestHelper tHelper = new ClassTestHelper())
+            using (TextBox tTextBox = new TextBox())
+            using (FrmFindReplace tForm = new FrmFindReplace(tHelper.m_tForm.Font, new ClassInit(true, "utf-8"), new ClassOptions(tHelper.m_sDataDir, 96)))
+            {
+                tTextBox.Text = "img_(1).jpg";
+                tForm.SetTextBoxCtrl(tTextBox);
+                tForm.SetFindText("(");
+                ClassTestHelper.FindControl<CheckBox>(tForm, "ChkRegex").Checked = true;
+                tForm.Show();
+
+                ClassTestHelper.FindControl<Button>(tForm, "BtnReplaceAll").PerformClick();
+
+                Assert.Equal("img_(1).jpg", tTextBox.Text);
+            }
+        }
     }
 }

@@ -53,5 +53,23 @@ namespace Archiver.Tests
                 Assert.Single(tHelper.GetUndoFiles());
             }
         }
+
+        [Fact]
+        public void ArtistAndAlbumFromAFolderWithADotKeepTheWholeName()
+        {
+            using (ClassTestHelper tHelper = new ClassTestHelper())
+            {
+                ClassTagFiles tTagFiles = new ClassTagFiles("utf-8");
+                string sFileName = tHelper.AddFile(Path.Combine("Best.Of", "a.mp3"));
+                WriteMP3(sFileName);
+                tTagFiles.m_bTagByArtist = true;
+                tTagFiles.m_bTagByArtistFolder = true;
+                tTagFiles.m_bTagByAlbum = true;
+                tTagFiles.m_bTagByAlbumFolder = true;
+
+                Assert.Equal("Best.Of", tTagFiles.GetNewArtist(sFileName));
+                Assert.Equal("Best.Of", tTagFiles.GetNewAlbum(sFileName));
+            }
+        }
     }
 }

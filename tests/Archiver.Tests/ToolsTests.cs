@@ -52,9 +52,31 @@ namespace Archiver.Tests
             Assert.Contains("first line", File.ReadAllText(Assert.Single(Directory.GetFiles(sFolder))));
 
             tLogFile.AddToLogFile("second line", false);
+            File.WriteAllText(Path.Combine(sFolder, ClassOptions.ARCHIVER_OPTIONSFILE), "");
             Assert.True(tLogFile.ClearLogFile());
-            Assert.Empty(Directory.GetFiles(sFolder));
+            Assert.Equal(ClassOptions.ARCHIVER_OPTIONSFILE, Path.GetFileName(Assert.Single(Directory.GetFiles(sFolder))));
+
+            // a log file name without a folder lies in the current one
+            string sCurrentDirectory = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(sFolder);
+            tLogFile = new ClassLogFile(ClassOptions.ARCHIVER_LOGFILE, "utf-8");
+            tLogFile.AddToLogFile("third line", false);
+            Assert.True(tLogFile.ArchiveLogFile());
+            Directory.SetCurrentDirectory(sCurrentDirectory);
+            Assert.Equal(2, Directory.GetFiles(sFolder).Length);
             Directory.Delete(sFolder, true);
+        }
+
+        [Fact]
+        public void InitFileInINIStyleFindsAndSetsAnEntryByItsWholeName()
+        {
+            ClassInit tInit = new ClassInit(false, "utf-8");
+            tInit.LoadFromString("OldName=\"1\"\r\nName=\"2\"\r\n");
+
+            Assert.Equal("2", tInit.EntryGetString("Name", ""));
+            Assert.True(tInit.EntrySetString("Name", "3", false));
+            Assert.Equal("1", tInit.EntryGetString("OldName", ""));
+            Assert.Equal("3", tInit.EntryGetString("Name", ""));
         }
     }
 }
