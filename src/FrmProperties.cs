@@ -120,6 +120,14 @@ namespace Archiver
                 EdtDateLastAccess.Text = ClassDirectory.GetFileDateAsString(m_sFileName, ClassDirectory.DirectoryDateType.LastAccess, m_tOptions.m_sDateTimeFormat);
                 CbbHash_SelectedIndexChanged(null, null);
             }
+            else
+            {
+                EdtSize.Text = "";
+                EdtDate.Text = "";
+                EdtDateCreation.Text = "";
+                EdtDateLastAccess.Text = "";
+                EdtHash.Text = "";
+            }
             this.Text = m_sMCaption + " [" + (m_iIndex+1).ToString() + " / " + m_slFiles.Count.ToString() + "]";
         }
 
