@@ -322,20 +322,20 @@ namespace Archiver
                 return;
             }
 
-            try
+            if (ChkRegex.Checked == false)
             {
-                if (ChkRegex.Checked == false)
+                if (ChkFindCaseSensitive.Checked == true)
                 {
-                    if (ChkFindCaseSensitive.Checked == true)
-                    {
-                        sText = sText.Replace(CbbFind.Text, CbbReplace.Text);
-                    }
-                    else
-                    {
-                        sText = Regex.Replace(sText, Regex.Escape(CbbFind.Text), CbbReplace.Text.Replace("$", "$$"), RegexOptions.IgnoreCase);
-                    }
+                    sText = sText.Replace(CbbFind.Text, CbbReplace.Text);
                 }
                 else
+                {
+                    sText = Regex.Replace(sText, Regex.Escape(CbbFind.Text), CbbReplace.Text.Replace("$", "$$"), RegexOptions.IgnoreCase);
+                }
+            }
+            else
+            {
+                try
                 {
                     if (ChkFindCaseSensitive.Checked == true)
                     {
@@ -345,12 +345,13 @@ namespace Archiver
                     {
                         sText = Regex.Replace(sText, CbbFind.Text, CbbReplace.Text, RegexOptions.IgnoreCase);
                     }
-                    
                 }
-            }
-            catch (Exception)
-            {
-                return;
+                catch (Exception)
+                {
+                    // a malformed pattern leaves the text as it is
+                    return;
+                }
+                
             }
 
             if (sText != m_tTextCtrl.Text)
