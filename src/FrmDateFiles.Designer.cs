@@ -265,7 +265,7 @@ namespace Archiver
             ChkYear.Checked = m_tDate.m_bDateByYear;
             if (m_tDate.m_bDateByYear)
             {
-                if (m_tDate.m_iDateByYearValue > ClassArchiving.CLASSARC_NONEVAL)
+                if (m_tDate.m_iDateByYearValue > ClassDateFiles.CLASSDATE_NONEVAL)
                     EdtYear.Text = m_tDate.m_iDateByYearValue.ToString();
                 else
                     EdtYear.Text = "";
@@ -273,7 +273,7 @@ namespace Archiver
             ChkMonth.Checked = m_tDate.m_bDateByMonth;
             if (m_tDate.m_bDateByMonth)
             {
-                if (m_tDate.m_iDateByMonthValue > ClassArchiving.CLASSARC_NONEVAL)
+                if (m_tDate.m_iDateByMonthValue > ClassDateFiles.CLASSDATE_NONEVAL)
                     EdtMonth.Text = m_tDate.m_iDateByMonthValue.ToString();
                 else
                     EdtMonth.Text = "";
@@ -281,7 +281,7 @@ namespace Archiver
             ChkDay.Checked = m_tDate.m_bDateByDay;
             if (m_tDate.m_bDateByDay)
             {
-                if (m_tDate.m_iDateByDayValue > ClassArchiving.CLASSARC_NONEVAL)
+                if (m_tDate.m_iDateByDayValue > ClassDateFiles.CLASSDATE_NONEVAL)
                     EdtDay.Text = m_tDate.m_iDateByDayValue.ToString();
                 else
                     EdtDay.Text = "";
@@ -289,7 +289,7 @@ namespace Archiver
             ChkHour.Checked = m_tDate.m_bDateByHour;
             if (m_tDate.m_bDateByHour)
             {
-                if (m_tDate.m_iDateByHourValue > ClassArchiving.CLASSARC_NONEVAL)
+                if (m_tDate.m_iDateByHourValue > ClassDateFiles.CLASSDATE_NONEVAL)
                     EdtHour.Text = m_tDate.m_iDateByHourValue.ToString();
                 else
                     EdtHour.Text = "";
@@ -297,7 +297,7 @@ namespace Archiver
             ChkMinute.Checked = m_tDate.m_bDateByMinute;
             if (m_tDate.m_bDateByMinute)
             {
-                if (m_tDate.m_iDateByMinuteValue > ClassArchiving.CLASSARC_NONEVAL)
+                if (m_tDate.m_iDateByMinuteValue > ClassDateFiles.CLASSDATE_NONEVAL)
                     EdtMinute.Text = m_tDate.m_iDateByMinuteValue.ToString();
                 else
                     EdtMinute.Text = "";
@@ -305,7 +305,7 @@ namespace Archiver
             ChkSecond.Checked = m_tDate.m_bDateBySecond;
             if (m_tDate.m_bDateBySecond)
             {
-                if (m_tDate.m_iDateBySecondValue > ClassArchiving.CLASSARC_NONEVAL)
+                if (m_tDate.m_iDateBySecondValue > ClassDateFiles.CLASSDATE_NONEVAL)
                     EdtSecond.Text = m_tDate.m_iDateBySecondValue.ToString();
                 else
                     EdtSecond.Text = "";

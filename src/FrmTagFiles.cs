@@ -337,7 +337,7 @@ namespace Archiver
                     else
                         ChkArtistFolder.Checked = true;
 
-                    ChkArtistStart.Checked = m_tFileTags.m_iTagByArtistStart > ClassArchiving.CLASSARC_NONEVAL;
+                    ChkArtistStart.Checked = m_tFileTags.m_iTagByArtistStart > ClassTagFiles.CLASSTAG_NONEVAL;
                     if (ChkArtistStart.Checked == true)
                         EdtArtistStart.Text = m_tFileTags.m_iTagByArtistStart.ToString();
                     else
@@ -366,7 +366,7 @@ namespace Archiver
                     else
                         ChkAlbumFolder.Checked = true;
 
-                    ChkAlbumStart.Checked = m_tFileTags.m_iTagByAlbumStart > ClassArchiving.CLASSARC_NONEVAL;
+                    ChkAlbumStart.Checked = m_tFileTags.m_iTagByAlbumStart > ClassTagFiles.CLASSTAG_NONEVAL;
                     if (ChkAlbumStart.Checked == true)
                         EdtAlbumStart.Text = m_tFileTags.m_iTagByAlbumStart.ToString();
                     else
@@ -392,7 +392,7 @@ namespace Archiver
                     if (m_tFileTags.m_bTagByTitleFileName == true)
                         ChkTitleFileName.Checked = true;
 
-                    ChkTitleStart.Checked = m_tFileTags.m_iTagByTitleStart > ClassArchiving.CLASSARC_NONEVAL;
+                    ChkTitleStart.Checked = m_tFileTags.m_iTagByTitleStart > ClassTagFiles.CLASSTAG_NONEVAL;
                     if (ChkTitleStart.Checked == true)
                         EdtTitleStart.Text = m_tFileTags.m_iTagByTitleStart.ToString();
                     else
