@@ -225,9 +225,9 @@ namespace Archiver
 
                 //-20 for the scrollbar width + spacing
                 iWidth = LisFiles.Width - m_tOptions.CalcDPIValue(20);
-                LisFiles.Columns[ClassOptions.DATE_COL_NAME].Width = (int)(((double)iWidth) * 0.30);
-                LisFiles.Columns[ClassOptions.DATE_COL_OLDDATE].Width = (int)(((double)iWidth) * 0.35);
-                LisFiles.Columns[ClassOptions.DATE_COL_NEWDATE].Width = (int)(((double)iWidth) * 0.35);
+                LisFiles.Columns[ClassOptions.DATE_COL_NAME].Width = (int)(iWidth * 0.30);
+                LisFiles.Columns[ClassOptions.DATE_COL_OLDDATE].Width = (int)(iWidth * 0.35);
+                LisFiles.Columns[ClassOptions.DATE_COL_NEWDATE].Width = (int)(iWidth * 0.35);
 
                 LisFiles.EndUpdate();
             }
