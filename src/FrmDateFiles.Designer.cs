@@ -193,8 +193,8 @@ namespace Archiver
         private void UpdateFileList()
         {
             // update the file list and indicate missing files
-            ListViewItem            pItem;
-            string                  strFileName;
+            ListViewItem            tItem;
+            string                  sFileName;
 
             // clear and fill from archive list
             LisFiles.Items.Clear();
@@ -202,16 +202,16 @@ namespace Archiver
             // files
             for (int i=0; i<m_tDate.m_slFiles.Count; i++)
             {
-                strFileName = m_tDate.m_slFiles[i];
+                sFileName = m_tDate.m_slFiles[i];
 
-                pItem = LisFiles.Items.Add(Path.GetFileName(strFileName));
-                pItem.SubItems.Add(ClassDirectory.GetFileDateAsString(strFileName, m_tDate.m_tDateTypeSource, ClassOptions.ARCHIVER_DATETIME_FORMAT));
-                pItem.SubItems.Add("");
+                tItem = LisFiles.Items.Add(Path.GetFileName(sFileName));
+                tItem.SubItems.Add(ClassDirectory.GetFileDateAsString(sFileName, m_tDate.m_tDateTypeSource, ClassOptions.ARCHIVER_DATETIME_FORMAT));
+                tItem.SubItems.Add("");
 
-                if (File.Exists(strFileName))
-                    pItem.ImageIndex = 0;
+                if (File.Exists(sFileName))
+                    tItem.ImageIndex = 0;
                 else
-                    pItem.ImageIndex = 1;
+                    tItem.ImageIndex = 1;
             }
         }
 
