@@ -209,9 +209,9 @@ namespace Archiver
                 tItem.SubItems.Add("");
 
                 if (File.Exists(sFileName))
-                    tItem.ImageIndex = 0;
+                    tItem.ImageIndex = ClassOptions.IMAGE_INDEX_OK;
                 else
-                    tItem.ImageIndex = 1;
+                    tItem.ImageIndex = ClassOptions.IMAGE_INDEX_FAILED;
             }
         }
 

@@ -271,9 +271,9 @@ namespace Archiver
                 tItem.SubItems.Add(tTags.TrackNo);
 
                 if (File.Exists(sFilespec))
-                    tItem.ImageIndex = 0;
+                    tItem.ImageIndex = ClassOptions.IMAGE_INDEX_OK;
                 else
-                    tItem.ImageIndex = 1;
+                    tItem.ImageIndex = ClassOptions.IMAGE_INDEX_FAILED;
             }
         }
 
