@@ -388,9 +388,9 @@ namespace Archiver
             ChkSecond.Text = m_tLanguage.EntryGetString("FrmDate.ChkSecond", "Change second");
             ChkConfirmChanges.Text = m_tLanguage.EntryGetString("FrmDate.ChkConfirmChanges", "Confirm changes");
 
-            LisFiles.Columns[0].Text = m_tLanguage.EntryGetString("FrmDate.LisFiles0", "File name");
-            LisFiles.Columns[1].Text = m_tLanguage.EntryGetString("FrmDate.LisFiles1", "Old date");
-            LisFiles.Columns[2].Text = m_tLanguage.EntryGetString("FrmDate.LisFiles2", "New date");
+            LisFiles.Columns[ClassOptions.DATE_COL_NAME].Text = m_tLanguage.EntryGetString("FrmDate.LisFiles0", "File name");
+            LisFiles.Columns[ClassOptions.DATE_COL_OLDDATE].Text = m_tLanguage.EntryGetString("FrmDate.LisFiles1", "Old date");
+            LisFiles.Columns[ClassOptions.DATE_COL_NEWDATE].Text = m_tLanguage.EntryGetString("FrmDate.LisFiles2", "New date");
 
             LblSourceDate.Text = m_tLanguage.EntryGetString("FrmDate.LblSourceDate", "Source data");
             CbbSourceDate.Items[0] = m_tLanguage.EntryGetString("FrmDate.CbbSourceDate0", "Creation");

@@ -606,17 +606,17 @@ namespace Archiver
             ChkConfirmChanges.Text  = m_tLanguage.EntryGetString("FrmTagFiles.ChkConfirmChanges", "Confirm changes");
             LblTrackNoStep.Text     = m_tLanguage.EntryGetString("FrmTagFiles.LblTrackNoStep", "Step");
 
-            LisFiles.Columns[0].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles0", "Name");
-            LisFiles.Columns[1].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles1", "Title");
-            LisFiles.Columns[2].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles2", "New title");
-            LisFiles.Columns[3].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles3", "Artist");
-            LisFiles.Columns[4].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles4", "New artist");
-            LisFiles.Columns[5].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles5", "Album");
-            LisFiles.Columns[6].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles6", "New album");
-            LisFiles.Columns[7].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles7", "Year");
-            LisFiles.Columns[8].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles8", "New year");
-            LisFiles.Columns[9].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles9", "Track no.");
-            LisFiles.Columns[10].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles10", "New track no.");
+            LisFiles.Columns[ClassOptions.TAGS_COL_NAME].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles0", "Name");
+            LisFiles.Columns[ClassOptions.TAGS_COL_TITLE].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles1", "Title");
+            LisFiles.Columns[ClassOptions.TAGS_COL_NEWTITLE].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles2", "New title");
+            LisFiles.Columns[ClassOptions.TAGS_COL_ARTIST].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles3", "Artist");
+            LisFiles.Columns[ClassOptions.TAGS_COL_NEWARTIST].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles4", "New artist");
+            LisFiles.Columns[ClassOptions.TAGS_COL_ALBUM].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles5", "Album");
+            LisFiles.Columns[ClassOptions.TAGS_COL_NEWALBUM].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles6", "New album");
+            LisFiles.Columns[ClassOptions.TAGS_COL_YEAR].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles7", "Year");
+            LisFiles.Columns[ClassOptions.TAGS_COL_NEWYEAR].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles8", "New year");
+            LisFiles.Columns[ClassOptions.TAGS_COL_TRACKNO].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles9", "Track no.");
+            LisFiles.Columns[ClassOptions.TAGS_COL_NEWTRACKNO].Text = m_tLanguage.EntryGetString("FrmTagFiles.LisFiles10", "New track no.");
 
             ChkPreview.Text         = m_tLanguage.EntryGetString("FrmTagFiles.ChkPreview", "Preview");
 
