@@ -768,8 +768,6 @@ namespace Archiver
       // Return: Resulting string
       private string GetSubString( string sValue, int iStartIndex, int iEndIndex )
       {
-         string sResult = sValue;
-
          if ( sValue == "" )
             return ( "" );
 
@@ -789,9 +787,7 @@ namespace Archiver
             iStart = 0;
 
          // Get value from start to end
-         sResult = sResult.Substring( iStart, iEnd - iStart + 1 );
-
-         return ( sResult );
+         return ( sValue.Substring( iStart, iEnd - iStart + 1 ) );
       }
    }
 }
