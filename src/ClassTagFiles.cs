@@ -174,9 +174,9 @@ namespace Archiver
       // Return: True if file has been found and load
       public bool LoadFromFile( string sFolder, string sExtensions )
       {
-         ClassInit  iInit = new ClassInit( true, m_sCharset );
+         ClassInit  tInit = new ClassInit( true, m_sCharset );
 
-         iInit.SetCharset( m_sCharset );
+         tInit.SetCharset( m_sCharset );
 
          m_sExtensions = sExtensions;
 
@@ -186,45 +186,45 @@ namespace Archiver
 
          sFileName      = sFolder + ClassOptions.ARCHIVER_TAGFILE + sExt + ClassOptions.ARCHIVER_TAGFILE_EXT;
 
-         bool  bRes     = iInit.LoadFromFile( sFileName, true );
+         bool  bRes     = tInit.LoadFromFile( sFileName, true );
 
          // Get artist values
-         m_bTagByArtist          = iInit.EntryGetBool( "TagByArtist", false );
-         m_sTagByArtistValue     = iInit.EntryGetString( "TagByArtistValue", "" );
-         m_bTagByArtistFileName  = iInit.EntryGetBool( "TagByArtistFileName", false );
-         m_bTagByArtistFolder    = iInit.EntryGetBool( "TagByArtistFolder", false );
-         m_iTagByArtistStart     = iInit.EntryGetInt( "TagByArtistStart", CLASSTAG_NONEVAL );
-         m_iTagByArtistEnd       = iInit.EntryGetInt( "TagByArtistEnd", CLASSTAG_NONEVAL );
+         m_bTagByArtist          = tInit.EntryGetBool( "TagByArtist", false );
+         m_sTagByArtistValue     = tInit.EntryGetString( "TagByArtistValue", "" );
+         m_bTagByArtistFileName  = tInit.EntryGetBool( "TagByArtistFileName", false );
+         m_bTagByArtistFolder    = tInit.EntryGetBool( "TagByArtistFolder", false );
+         m_iTagByArtistStart     = tInit.EntryGetInt( "TagByArtistStart", CLASSTAG_NONEVAL );
+         m_iTagByArtistEnd       = tInit.EntryGetInt( "TagByArtistEnd", CLASSTAG_NONEVAL );
 
          // Get album values
-         m_bTagByAlbum           = iInit.EntryGetBool( "TagByAlbum", false );
-         m_sTagByAlbumValue      = iInit.EntryGetString( "TagByAlbumValue", "" );
-         m_bTagByAlbumFileName   = iInit.EntryGetBool( "TagByAlbumFileName", false );
-         m_bTagByAlbumFolder     = iInit.EntryGetBool( "TagByAlbumFolder", false );
-         m_iTagByAlbumStart      = iInit.EntryGetInt( "TagByAlbumStart", CLASSTAG_NONEVAL );
-         m_iTagByAlbumEnd        = iInit.EntryGetInt( "TagByAlbumEnd", CLASSTAG_NONEVAL );
+         m_bTagByAlbum           = tInit.EntryGetBool( "TagByAlbum", false );
+         m_sTagByAlbumValue      = tInit.EntryGetString( "TagByAlbumValue", "" );
+         m_bTagByAlbumFileName   = tInit.EntryGetBool( "TagByAlbumFileName", false );
+         m_bTagByAlbumFolder     = tInit.EntryGetBool( "TagByAlbumFolder", false );
+         m_iTagByAlbumStart      = tInit.EntryGetInt( "TagByAlbumStart", CLASSTAG_NONEVAL );
+         m_iTagByAlbumEnd        = tInit.EntryGetInt( "TagByAlbumEnd", CLASSTAG_NONEVAL );
 
          // Get title values
-         m_bTagByTitle           = iInit.EntryGetBool( "TagByTitle", false );
-         m_sTagByTitleValue      = iInit.EntryGetString( "TagByTitleValue", "" );
-         m_bTagByTitleFileName   = iInit.EntryGetBool( "TagByTitleFileName", false );
-         m_iTagByTitleStart      = iInit.EntryGetInt( "TagByTitleStart", CLASSTAG_NONEVAL );
-         m_iTagByTitleEnd        = iInit.EntryGetInt( "TagByTitleEnd", CLASSTAG_NONEVAL );
+         m_bTagByTitle           = tInit.EntryGetBool( "TagByTitle", false );
+         m_sTagByTitleValue      = tInit.EntryGetString( "TagByTitleValue", "" );
+         m_bTagByTitleFileName   = tInit.EntryGetBool( "TagByTitleFileName", false );
+         m_iTagByTitleStart      = tInit.EntryGetInt( "TagByTitleStart", CLASSTAG_NONEVAL );
+         m_iTagByTitleEnd        = tInit.EntryGetInt( "TagByTitleEnd", CLASSTAG_NONEVAL );
 
          // Get year values
-         m_bTagByYear            = iInit.EntryGetBool( "TagByYear", false );
-         m_iTagByYearValue       = iInit.EntryGetInt( "TagByYearValue", CLASSTAG_NONEVAL );
-         m_bTagByYearFileDate    = iInit.EntryGetBool( "TagByYearFileDate", false );
+         m_bTagByYear            = tInit.EntryGetBool( "TagByYear", false );
+         m_iTagByYearValue       = tInit.EntryGetInt( "TagByYearValue", CLASSTAG_NONEVAL );
+         m_bTagByYearFileDate    = tInit.EntryGetBool( "TagByYearFileDate", false );
 
          // Get track numbering values
-         m_bTagByTrackNo         = iInit.EntryGetBool( "TagByTrackNo", false );
-         m_iTagByTrackNoValue    = iInit.EntryGetInt( "TagByTrackNoValue", CLASSTAG_NONEVAL );
-         m_bTagByTrackNoNumbering = iInit.EntryGetBool( "TagByTrackNoNumbering", false );
-         m_iTagByTrackNoStart    = iInit.EntryGetInt( "TagByTrackNoStart", CLASSTAG_NONEVAL );
-         m_iTagByTrackNoStep     = iInit.EntryGetInt( "TagByTrackNoStep", CLASSTAG_NONEVAL );
+         m_bTagByTrackNo         = tInit.EntryGetBool( "TagByTrackNo", false );
+         m_iTagByTrackNoValue    = tInit.EntryGetInt( "TagByTrackNoValue", CLASSTAG_NONEVAL );
+         m_bTagByTrackNoNumbering = tInit.EntryGetBool( "TagByTrackNoNumbering", false );
+         m_iTagByTrackNoStart    = tInit.EntryGetInt( "TagByTrackNoStart", CLASSTAG_NONEVAL );
+         m_iTagByTrackNoStep     = tInit.EntryGetInt( "TagByTrackNoStep", CLASSTAG_NONEVAL );
 
          // Other values
-         m_sExtensions           = iInit.EntryGetString( "TagExtensions", sExtensions );
+         m_sExtensions           = tInit.EntryGetString( "TagExtensions", sExtensions );
 
          return bRes;
       }
@@ -235,49 +235,49 @@ namespace Archiver
       // Return: True if file has been created
       public bool SaveToFile( string sFolder, string sExtensions )
       {
-         ClassInit iInit = new ClassInit( true, m_sCharset );
+         ClassInit tInit = new ClassInit( true, m_sCharset );
 
-         iInit.SetCharset( m_sCharset );
+         tInit.SetCharset( m_sCharset );
 
          m_sExtensions = sExtensions;
 
          // Set artist values
-         iInit.EntryAddBool( "TagByArtist", m_bTagByArtist );
-         iInit.EntryAddString( "TagByArtistValue", m_sTagByArtistValue );
-         iInit.EntryAddBool( "TagByArtistFileName", m_bTagByArtistFileName );
-         iInit.EntryAddBool( "TagByArtistFolder", m_bTagByArtistFolder );
-         iInit.EntryAddInt( "TagByArtistStart", m_iTagByArtistStart );
-         iInit.EntryAddInt( "TagByArtistEnd", m_iTagByArtistEnd );
+         tInit.EntryAddBool( "TagByArtist", m_bTagByArtist );
+         tInit.EntryAddString( "TagByArtistValue", m_sTagByArtistValue );
+         tInit.EntryAddBool( "TagByArtistFileName", m_bTagByArtistFileName );
+         tInit.EntryAddBool( "TagByArtistFolder", m_bTagByArtistFolder );
+         tInit.EntryAddInt( "TagByArtistStart", m_iTagByArtistStart );
+         tInit.EntryAddInt( "TagByArtistEnd", m_iTagByArtistEnd );
 
          // Set album values
-         iInit.EntryAddBool( "TagByAlbum", m_bTagByAlbum );
-         iInit.EntryAddString( "TagByAlbumValue", m_sTagByAlbumValue );
-         iInit.EntryAddBool( "TagByAlbumFileName", m_bTagByAlbumFileName );
-         iInit.EntryAddBool( "TagByAlbumFolder", m_bTagByAlbumFolder );
-         iInit.EntryAddInt( "TagByAlbumStart", m_iTagByAlbumStart );
-         iInit.EntryAddInt( "TagByAlbumEnd", m_iTagByAlbumEnd );
+         tInit.EntryAddBool( "TagByAlbum", m_bTagByAlbum );
+         tInit.EntryAddString( "TagByAlbumValue", m_sTagByAlbumValue );
+         tInit.EntryAddBool( "TagByAlbumFileName", m_bTagByAlbumFileName );
+         tInit.EntryAddBool( "TagByAlbumFolder", m_bTagByAlbumFolder );
+         tInit.EntryAddInt( "TagByAlbumStart", m_iTagByAlbumStart );
+         tInit.EntryAddInt( "TagByAlbumEnd", m_iTagByAlbumEnd );
 
          // Set title values
-         iInit.EntryAddBool( "TagByTitle", m_bTagByTitle );
-         iInit.EntryAddString( "TagByTitleValue", m_sTagByTitleValue );
-         iInit.EntryAddBool( "TagByTitleFileName", m_bTagByTitleFileName );
-         iInit.EntryAddInt( "TagByTitleStart", m_iTagByTitleStart );
-         iInit.EntryAddInt( "TagByTitleEnd", m_iTagByTitleEnd );
+         tInit.EntryAddBool( "TagByTitle", m_bTagByTitle );
+         tInit.EntryAddString( "TagByTitleValue", m_sTagByTitleValue );
+         tInit.EntryAddBool( "TagByTitleFileName", m_bTagByTitleFileName );
+         tInit.EntryAddInt( "TagByTitleStart", m_iTagByTitleStart );
+         tInit.EntryAddInt( "TagByTitleEnd", m_iTagByTitleEnd );
 
          // Set year values
-         iInit.EntryAddBool( "TagByYear", m_bTagByYear );
-         iInit.EntryAddInt( "TagByYearValue", m_iTagByYearValue );
-         iInit.EntryAddBool( "TagByYearFileDate", m_bTagByYearFileDate );
+         tInit.EntryAddBool( "TagByYear", m_bTagByYear );
+         tInit.EntryAddInt( "TagByYearValue", m_iTagByYearValue );
+         tInit.EntryAddBool( "TagByYearFileDate", m_bTagByYearFileDate );
 
          // Set track numbering values
-         iInit.EntryAddBool( "TagByTrackNo", m_bTagByTrackNo );
-         iInit.EntryAddInt( "TagByTrackNoValue", m_iTagByTrackNoValue );
-         iInit.EntryAddBool( "TagByTrackNoNumbering", m_bTagByTrackNoNumbering );
-         iInit.EntryAddInt( "TagByTrackNoStart", m_iTagByTrackNoStart );
-         iInit.EntryAddInt( "TagByTrackNoStep", m_iTagByTrackNoStep );
+         tInit.EntryAddBool( "TagByTrackNo", m_bTagByTrackNo );
+         tInit.EntryAddInt( "TagByTrackNoValue", m_iTagByTrackNoValue );
+         tInit.EntryAddBool( "TagByTrackNoNumbering", m_bTagByTrackNoNumbering );
+         tInit.EntryAddInt( "TagByTrackNoStart", m_iTagByTrackNoStart );
+         tInit.EntryAddInt( "TagByTrackNoStep", m_iTagByTrackNoStep );
 
          // Other values
-         iInit.EntryAddString( "TagExtensions", sExtensions );
+         tInit.EntryAddString( "TagExtensions", sExtensions );
 
          // Write tag file
          string sFileName;
@@ -286,7 +286,7 @@ namespace Archiver
 
          sFileName      = sFolder + ClassOptions.ARCHIVER_TAGFILE + sExt + ClassOptions.ARCHIVER_TAGFILE_EXT;
 
-         return ( iInit.SaveToFile( sFileName, false ) );
+         return ( tInit.SaveToFile( sFileName, false ) );
       }
 
       // Get the tags from file. All values are directly taken from file and/or directory structure.
