@@ -238,8 +238,8 @@ namespace Archiver
 
         public int CalcDPIValue(int iOriginValue)
         {
-            if (m_iDPIValue > 96)
-                return (iOriginValue * m_iDPIValue) / 96;
+            if (m_iDPIValue > ClassPrintPreview.CPPRV_DEF_DPI)
+                return (iOriginValue * m_iDPIValue) / ClassPrintPreview.CPPRV_DEF_DPI;
 
             return iOriginValue;
         }
