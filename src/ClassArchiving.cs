@@ -489,33 +489,33 @@ namespace Archiver
         /// </summary>
         private string GetSubString(string sValue, int iStartIndex, int iEndIndex)
         {
-            string text = sValue;
+            string sReturnValue = sValue;
             // An empty value returns at once, because the clamping below would give a start of 0
             // and an end of -1.
             if (sValue == "")
             {
                 return "";
             }
-            int num = iStartIndex - 1;
-            int num2 = iEndIndex - 1;
-            if (num < 0)
+            int iStart = iStartIndex - 1;
+            int iEnd = iEndIndex - 1;
+            if (iStart < 0)
             {
-                num = 0;
+                iStart = 0;
             }
-            if (num2 < 0 || num2 >= sValue.Length)
+            if (iEnd < 0 || iEnd >= sValue.Length)
             {
-                num2 = sValue.Length - 1;
+                iEnd = sValue.Length - 1;
             }
-            if (num >= sValue.Length)
+            if (iStart >= sValue.Length)
             {
-                num = sValue.Length - 1;
+                iStart = sValue.Length - 1;
             }
-            if (num > num2)
+            if (iStart > iEnd)
             {
-                num = 0;
+                iStart = 0;
             }
-            text = text.Substring(num, num2 - num + 1);
-            return text;
+            sReturnValue = sReturnValue.Substring(iStart, iEnd - iStart + 1);
+            return sReturnValue;
         }
 
         public string RemoveIllegalPathChars(string sFileName)
