@@ -150,11 +150,11 @@ namespace Archiver
             string sFileName;
             // The wildcards are removed so the pattern can be part of a file name, for example
             // "*.txt" becomes ".txt" between the settings prefix and extension.
-            string text = this.m_sExtensions.Replace("*", "");
-            text = text.Replace("?", "");
+            string sExtensionPart = this.m_sExtensions.Replace("*", "");
+            sExtensionPart = sExtensionPart.Replace("?", "");
             // sFolder is concatenated as it is, so it must end with a separator; SaveToFile builds
             // the same name, so a pattern saved there is found again here.
-            sFileName = sFolder + ClassOptions.ARCHIVER_ARCHIVINGFILE + text + ClassOptions.ARCHIVER_ARCHIVINGFILE_EXT;
+            sFileName = sFolder + ClassOptions.ARCHIVER_ARCHIVINGFILE + sExtensionPart + ClassOptions.ARCHIVER_ARCHIVINGFILE_EXT;
             bool result = classInit.LoadFromFile(sFileName, true);
             this.m_bArchiveByDate = classInit.EntryGetBool("ArchiveByDate", false);
             this.m_bArchiveByDateYear = classInit.EntryGetBool("ArchiveByDateYear", false);
@@ -205,9 +205,9 @@ namespace Archiver
             classInit.EntryAddString("ArchivePathOrder", this.m_sArchivePathOrder);
             classInit.EntryAddString("ArchiveExtensions", sExtensions);
             string sFileName;
-            string text = this.m_sExtensions.Replace("*", "");
-            text = text.Replace("?", "");
-            sFileName = sFolder + ClassOptions.ARCHIVER_ARCHIVINGFILE + text + ClassOptions.ARCHIVER_ARCHIVINGFILE_EXT;
+            string sExtensionPart = this.m_sExtensions.Replace("*", "");
+            sExtensionPart = sExtensionPart.Replace("?", "");
+            sFileName = sFolder + ClassOptions.ARCHIVER_ARCHIVINGFILE + sExtensionPart + ClassOptions.ARCHIVER_ARCHIVINGFILE_EXT;
             return classInit.SaveToFile(sFileName, false);
         }
 
