@@ -218,7 +218,7 @@ namespace Archiver
         public string GetArchivingName(string sFileName)
         {
             string result;
-            string text = "";
+            string sName = "";
             string sArchivingPathName;
             string sArchivingPathFolder;
             string sArchivingPathType;
@@ -230,7 +230,7 @@ namespace Archiver
             string sDateSecond = "";
             try
             {
-                text = Path.GetFileName(sFileName);
+                sName = Path.GetFileName(sFileName);
             }
             catch (Exception)
             {
@@ -247,7 +247,7 @@ namespace Archiver
             // Example: with only name (slice 1 to 3) and type on, "C:\in\report.txt" gives
             // "rep\txt\", and a base of "D:\arc\" gives "D:\arc\rep\txt\report.txt".
             result = this.m_sBaseFolder + result;
-            result += text;
+            result += sName;
             return result;
         }
         public string GetZIPToFileName(string sPathSeparator)
@@ -265,12 +265,12 @@ namespace Archiver
         private string BuildArchivingPathName(string sFileName)
         {
             string result = "";
-            string subString = "";
+            string sName = "";
             try
             {
                 // The characters are removed first because in .NET Framework the Path methods
                 // throw on such characters.
-                subString = Path.GetFileNameWithoutExtension(this.RemoveIllegalPathChars(sFileName));
+                sName = Path.GetFileNameWithoutExtension(this.RemoveIllegalPathChars(sFileName));
             }
             catch (Exception)
             {
@@ -283,20 +283,20 @@ namespace Archiver
             }
             // Example: "report" with start 3 and end 5 gives "por"; with both at -1 the whole name
             // is kept.
-            result = this.GetSubString(subString, this.m_iArchiveByNameStart, this.m_iArchiveByNameEnd);
+            result = this.GetSubString(sName, this.m_iArchiveByNameStart, this.m_iArchiveByNameEnd);
             return result;
         }
 
         private string BuildArchivingPathFolder(string sFileName)
         {
             string result = "";
-            string subString = "";
+            string sFolder = "";
             try
             {
                 // GetDirectoryName and then GetFileName give only the last folder's name, so
                 // "C:\in\report.txt" gives "in".
-                subString = Path.GetDirectoryName(this.RemoveIllegalPathChars(sFileName));
-                subString = Path.GetFileName(this.RemoveIllegalPathChars(subString));
+                sFolder = Path.GetDirectoryName(this.RemoveIllegalPathChars(sFileName));
+                sFolder = Path.GetFileName(this.RemoveIllegalPathChars(sFolder));
             }
             catch (Exception)
             {
@@ -307,17 +307,17 @@ namespace Archiver
             {
                 return result;
             }
-            result = this.GetSubString(subString, this.m_iArchiveByFolderStart, this.m_iArchiveByFolderEnd);
+            result = this.GetSubString(sFolder, this.m_iArchiveByFolderStart, this.m_iArchiveByFolderEnd);
             return result;
         }
 
         private string BuildArchivingPathType(string sFileName)
         {
             string result = "";
-            string subString = "";
+            string sExtension = "";
             try
             {
-                subString = Path.GetExtension(this.RemoveIllegalPathChars(sFileName));
+                sExtension = Path.GetExtension(this.RemoveIllegalPathChars(sFileName));
             }
             catch (Exception)
             {
@@ -330,7 +330,7 @@ namespace Archiver
             }
             // Path.GetExtension includes the dot, so starting at 1-based position 2 drops it:
             // ".txt" gives "txt", and no extension gives "".
-            result = this.GetSubString(subString, 2, subString.Length);
+            result = this.GetSubString(sExtension, 2, sExtension.Length);
             return result;
         }
 
@@ -346,12 +346,12 @@ namespace Archiver
             {
                 return;
             }
-            string text;
+            string sDate;
             try
             {
                 // Always uses the fixed CLASSARC_DATEFORMAT (not m_sDateFormat), because the slice
                 // positions below depend on that exact layout.
-                text = ClassDirectory.GetFileDateAsString(sFileName, this.m_tArchiveByDateType, CLASSARC_DATEFORMAT);
+                sDate = ClassDirectory.GetFileDateAsString(sFileName, this.m_tArchiveByDateType, CLASSARC_DATEFORMAT);
             }
             catch (Exception)
             {
@@ -362,27 +362,27 @@ namespace Archiver
             // hour "14".
             if (this.m_bArchiveByDateYear)
             {
-                sDateYear = this.GetSubString(text, 1, 4);
+                sDateYear = this.GetSubString(sDate, 1, 4);
             }
             if (this.m_bArchiveByDateMonth)
             {
-                sDateMonth = this.GetSubString(text, 6, 7);
+                sDateMonth = this.GetSubString(sDate, 6, 7);
             }
             if (this.m_bArchiveByDateDay)
             {
-                sDateDay = this.GetSubString(text, 9, 10);
+                sDateDay = this.GetSubString(sDate, 9, 10);
             }
             if (this.m_bArchiveByDateHour)
             {
-                sDateHour = this.GetSubString(text, 12, 13);
+                sDateHour = this.GetSubString(sDate, 12, 13);
             }
             if (this.m_bArchiveByDateMinute)
             {
-                sDateMinute = this.GetSubString(text, 15, 16);
+                sDateMinute = this.GetSubString(sDate, 15, 16);
             }
             if (this.m_bArchiveByDateSecond)
             {
-                sDateSecond = this.GetSubString(text, 18, 19);
+                sDateSecond = this.GetSubString(sDate, 18, 19);
             }
         }
 
