@@ -558,8 +558,7 @@ namespace Archiver
             CLASSARC_TYPE = "<type>";
             // Taken from the platform, so on Windows the "_F" tokens expand to a backslash after
             // each value.
-            char directorySeparatorChar = Path.DirectorySeparatorChar;
-            CLASSARC_PATH_SEPARATOR = directorySeparatorChar.ToString();
+            CLASSARC_PATH_SEPARATOR = Path.DirectorySeparatorChar.ToString();
             CLASSARC_DATEFORMAT = "yyyy-MM-dd HH:mm:ss";
             // The default order puts every part in its own folder level: year, month, day, hour,
             // minute, second, name, folder, type, and parts that are off drop out.
