@@ -714,9 +714,9 @@ namespace Archiver
 			ChkZIPToFile.Text = m_tLanguage.EntryGetString("FrmArchive.ChkZIPToFile", "Add to ZIP file");
 			ChkConfirmChanges.Text = m_tLanguage.EntryGetString("FrmArchive.ChkConfirmChanges", "Confirm changes");
 			ChkRemoveSources.Text = m_tLanguage.EntryGetString("FrmArchive.ChkRemoveSources", "Remove source files");
-			LisFiles.Columns[0].Text = m_tLanguage.EntryGetString("FrmArchive.LisFiles0", "Filename");
-			LisFiles.Columns[1].Text = m_tLanguage.EntryGetString("FrmArchive.LisFiles1", "Old folder");
-			LisFiles.Columns[2].Text = m_tLanguage.EntryGetString("FrmArchive.LisFiles2", "New folder");
+			LisFiles.Columns[ClassOptions.ARCHIVE_COL_NAME].Text = m_tLanguage.EntryGetString("FrmArchive.LisFiles0", "Filename");
+			LisFiles.Columns[ClassOptions.ARCHIVE_COL_OLDFOLDER].Text = m_tLanguage.EntryGetString("FrmArchive.LisFiles1", "Old folder");
+			LisFiles.Columns[ClassOptions.ARCHIVE_COL_NEWFOLDER].Text = m_tLanguage.EntryGetString("FrmArchive.LisFiles2", "New folder");
 			ChkPreview.Text = m_tLanguage.EntryGetString("FrmArchive.ChkPreview", "Preview");
 			BtnOK.Text = m_tLanguage.EntryGetString("FrmArchive.BtnOK", "OK");
 			BtnCancel.Text = m_tLanguage.EntryGetString("FrmArchive.BtnCancel", "Cancel");
