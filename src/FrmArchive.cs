@@ -470,11 +470,11 @@ namespace Archiver
 				tItem.SubItems.Add("");                            // new
 				if (File.Exists(sFile))
 				{
-					tItem.ImageIndex = 0;
+					tItem.ImageIndex = ClassOptions.IMAGE_INDEX_OK;
 				}
 				else
 				{
-					tItem.ImageIndex = 1;
+					tItem.ImageIndex = ClassOptions.IMAGE_INDEX_FAILED;
 				}
 			}
 		}
