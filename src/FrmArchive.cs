@@ -368,7 +368,7 @@ namespace Archiver
 		{
 			FrmMessageBox tBox = new FrmMessageBox(Font, m_tLanguage, m_tOptions, this);
 			string sOrgPath, sNewPath;
-			string sTemp;
+			string sMessage;
 			int iWarnings = 0;
 
 			DoPreview();
@@ -406,8 +406,8 @@ namespace Archiver
 			}
 			if(iWarnings > 0)
 			{
-				sTemp = string.Format(m_sMArchivingWarning, iWarnings);
-				tBox.DoMessageBox(sTemp, FrmMessageBox.MessageBoxType.MBT_WARNING);
+				sMessage = string.Format(m_sMArchivingWarning, iWarnings);
+				tBox.DoMessageBox(sMessage, FrmMessageBox.MessageBoxType.MBT_WARNING);
 			}
 		}
 
