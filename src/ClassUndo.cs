@@ -170,20 +170,17 @@ namespace Archiver
 
         private string CompleteFileName(string sFileName)
         {
-            string sSubfix;
-            string sFilenameDate, sExtension;
+            string sFileNameOnly, sExtension;
 
             try
             {
-                sFilenameDate = "";
+                sFileNameOnly = "";
                 sExtension = "";
-                string directoryName = Path.GetDirectoryName(Path.GetFullPath(sFileName));
-                sFilenameDate = Path.GetFileNameWithoutExtension(sFileName);
+                string sDirectoryName = Path.GetDirectoryName(Path.GetFullPath(sFileName));
+                sFileNameOnly = Path.GetFileNameWithoutExtension(sFileName);
                 sExtension = Path.GetExtension(sFileName);
 
-                sSubfix = (directoryName + m_sPathSeparator) + sFilenameDate + DateTime.Now.ToString(UNDO_FILENAMEDATE_FORMAT) + sExtension;
-
-                return sSubfix;
+                return sDirectoryName + m_sPathSeparator + sFileNameOnly + DateTime.Now.ToString(UNDO_FILENAMEDATE_FORMAT) + sExtension;
             }
             catch (Exception) // Just use the default filename, nothing could get wrong anyway
             {
