@@ -412,9 +412,9 @@ namespace Archiver
             UndoAction tUndoAction;
             string sFileName;
             string sMessage;
-            // nFails counts entries whose revert method returned false; bSuccess is reset to true
+            // iFails counts entries whose revert method returned false; bSuccess is reset to true
             // for each entry, so an entry whose type no branch handles counts as a success.
-            int nFails = 0;
+            int iFails = 0;
             bool bSuccess = true;
 
             // file name
@@ -515,24 +515,24 @@ namespace Archiver
                     else
                     {
                         // count fail
-                        nFails++;
+                        iFails++;
                     }
                 }
             } // loaded
             else
             {
                 // an undo file that cannot be read counts as failed and is kept
-                nFails++;
+                iFails++;
             }
 
             // buttons, list
             EnableButtons(true);
 
             // check if something failed
-            if (nFails > 0)
+            if (iFails > 0)
             {
                 // failed
-                sMessage = string.Format(m_sMUndoFailed, nFails);
+                sMessage = string.Format(m_sMUndoFailed, iFails);
                 // This is shown after the buttons are enabled again, and the undo file is kept so
                 // the failed entries stay listed. With no failures, the else branch calls
                 // BtnRemove_Click, which deletes the file and rescans.
@@ -849,15 +849,15 @@ namespace Archiver
             }
 
             // width
-            int nWidth = LisUndo.Width - m_tOptions.CalcDPIValue(20);  // not -1 --> scrollbar shortly displayed
+            int iWidth = LisUndo.Width - m_tOptions.CalcDPIValue(20);  // not -1 --> scrollbar shortly displayed
 
             // set column width
             LisUndo.BeginUpdate();
-            // nWidth is split 30/35/35 with truncating int casts: for an nWidth of 761 the columns
+            // iWidth is split 30/35/35 with truncating int casts: for an iWidth of 761 the columns
             // get 228, 266 and 266, one pixel short of the total.
-            LisUndo.Columns[UNDO_COL_NAME].Width = (int)(nWidth * 0.30);
-            LisUndo.Columns[UNDO_COL_OLDVALUE].Width = (int)(nWidth * 0.35);
-            LisUndo.Columns[UNDO_COL_NEWVALUE].Width = (int)(nWidth * 0.35);
+            LisUndo.Columns[UNDO_COL_NAME].Width = (int)(iWidth * 0.30);
+            LisUndo.Columns[UNDO_COL_OLDVALUE].Width = (int)(iWidth * 0.35);
+            LisUndo.Columns[UNDO_COL_NEWVALUE].Width = (int)(iWidth * 0.35);
             // BeginUpdate and EndUpdate bracket the three width changes so that the list redraws
             // once.
             LisUndo.EndUpdate();
