@@ -158,12 +158,12 @@ namespace Archiver
             ChkConfirmChanges.Checked = m_tOptions.m_bUndoConfirmChanges;
 
             // doublebufering on listview
-            Type type = LisUndo.GetType();
+            Type tType = LisUndo.GetType();
             // DoubleBuffered is a protected property of Control, so it is reached by reflection
             // with the NonPublic and Instance flags; turning it on for LisUndo cuts flicker while
             // rows are added and columns resized.
-            PropertyInfo propInfo = type.GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic);
-            propInfo.SetValue(LisUndo, true, null);
+            PropertyInfo tPropertyInfo = tType.GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic);
+            tPropertyInfo.SetValue(LisUndo, true, null);
 
             // set location of form
             m_tOptions.m_tPosUndoForm.SetToForm(this);
