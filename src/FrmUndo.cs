@@ -266,7 +266,7 @@ namespace Archiver
 
         private void InitUndoFiles()
         {
-            string[] sFiles = null;
+            string[] saFiles = null;
             string sFileName = "";
             string sDirectory = m_tOptions.m_sLogDir;
             // The match in the loop below is a substring test on the full path, so any file whose
@@ -286,10 +286,10 @@ namespace Archiver
             try
             {
                 // loop over all files
-                sFiles = Directory.GetFiles(sDirectory);
+                saFiles = Directory.GetFiles(sDirectory);
                 // If the log directory is missing or unreadable, GetFiles throws before the loop;
                 // the catch below then leaves m_slUndoFiles empty and the selector shows no files.
-                foreach (string sItem in sFiles)
+                foreach (string sItem in saFiles)
                 {
                     // full path
                     sFileName = sItem;
