@@ -131,7 +131,7 @@ namespace Archiver
         // -----------------------------------------------------------------------
         public bool AddToLogFile(string sLine, bool bStartNew)
         {
-            string sLocal = "";
+            string sText = "";
 
             try
             {
@@ -152,23 +152,23 @@ namespace Archiver
                 {
                     if (m_sHeaderTitle != "")
                     {
-                        sLocal = m_sHeaderTitle + " - ";
+                        sText = m_sHeaderTitle + " - ";
                     }
 
                     // The header line is the title, " - ", then the current time; without a title
                     // only the time.
-                    sLocal = sLocal + DateTime.Now.ToString(CLOG_HEADERDATE_FORMAT) + CLOG_LINEFEED;
+                    sText = sText + DateTime.Now.ToString(CLOG_HEADERDATE_FORMAT) + CLOG_LINEFEED;
 
                     // Header, separator and line are three separate appends, each opening and
                     // closing the file.
-                    AppendTextToFile(m_sFileName, sLocal);
+                    AppendTextToFile(m_sFileName, sText);
 
                     AppendTextToFile(m_sFileName, m_sHeaderLine);
                 }
 
-                sLocal = sLine + CLOG_LINEFEED;
+                sText = sLine + CLOG_LINEFEED;
 
-                if (AppendTextToFile(m_sFileName, sLocal) == false)
+                if (AppendTextToFile(m_sFileName, sText) == false)
                 {
                     return false;
                 }
