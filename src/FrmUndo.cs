@@ -877,11 +877,11 @@ namespace Archiver
             LblUndo.Text = m_tLanguage.EntryGetString("FrmUndo.LblUndo", "Select undo file");
             BtnRemove.Text = m_tLanguage.EntryGetString("FrmUndo.BtnRemove", "Remove");
             BtnRemoveAll.Text = m_tLanguage.EntryGetString("FrmUndo.BtnRemoveAll", "Remove all");
-            // Columns are addressed by index 0 to 2, matching the File, Old value and New value
-            // order set up in InitializeComponent.
-            LisUndo.Columns[0].Text = m_tLanguage.EntryGetString("FrmUndo.LisUndo0", "File");
-            LisUndo.Columns[1].Text = m_tLanguage.EntryGetString("FrmUndo.LisUndo1", "Old value");
-            LisUndo.Columns[2].Text = m_tLanguage.EntryGetString("FrmUndo.LisUndo2", "New value");
+            // Columns are addressed by the UNDO_COL indexes, matching the File, Old value and New
+            // value order set up in InitializeComponent.
+            LisUndo.Columns[UNDO_COL_NAME].Text = m_tLanguage.EntryGetString("FrmUndo.LisUndo0", "File");
+            LisUndo.Columns[UNDO_COL_OLDVALUE].Text = m_tLanguage.EntryGetString("FrmUndo.LisUndo1", "Old value");
+            LisUndo.Columns[UNDO_COL_NEWVALUE].Text = m_tLanguage.EntryGetString("FrmUndo.LisUndo2", "New value");
             ChkConfirmChanges.Text = m_tLanguage.EntryGetString("FrmUndo.ChkConfirmChanges", "Confirm changes");
             BtnOK.Text = m_tLanguage.EntryGetString("FrmUndo.BtnOK", "OK");
             BtnCancel.Text = m_tLanguage.EntryGetString("FrmUndo.BtnCancel", "Cancel");
