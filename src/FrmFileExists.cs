@@ -47,8 +47,7 @@ namespace Archiver {
     public void SetFileNames(string sFileName, string sNewFileName, bool bApplyForAll) {
       EdtNewFileName.Text = Path.GetFileName(sNewFileName);
       ChkForAll.Checked = bApplyForAll;
-      string sMessage = String.Format(m_sMQuest, sFileName);
-      LblMessage.Text = sMessage;
+      LblMessage.Text = String.Format(m_sMQuest, sFileName);
     }
 
     /// <summary>
