@@ -486,8 +486,6 @@ namespace Archiver
 
         private string GetSubString(string sValue, int iStartIndex, int iEndIndex)
         {
-            string sReturnValue = sValue;
-
             if (sValue == "") return "";
 
             // process the end index
@@ -501,9 +499,7 @@ namespace Archiver
             if (iStart > iEnd) iStart = 0;
 
             // get the sub name
-            sReturnValue = sReturnValue.Substring(iStart, iEnd - iStart + 1);
-
-            return sReturnValue;
+            return sValue.Substring(iStart, iEnd - iStart + 1);
         }
 
         private string ChangeCase(string sValue, int iStartIndex, int iEndIndex, Boolean bUpperCase)
