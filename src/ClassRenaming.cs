@@ -504,7 +504,6 @@ namespace Archiver
 
         private string ChangeCase(string sValue, int iStartIndex, int iEndIndex, Boolean bUpperCase)
         {
-            string sReturnValue = sValue;
             string sDummy = "";
             string sNew = "";
 
@@ -521,7 +520,7 @@ namespace Archiver
             if (iStart > iEnd) iStart = 0;
 
             // get the sub name
-            sNew = sReturnValue.Substring(iStart, iEnd - iStart + 1);
+            sNew = sValue.Substring(iStart, iEnd - iStart + 1);
 
             // change the sub name
             if (bUpperCase)
@@ -531,12 +530,12 @@ namespace Archiver
 
             // build the new value
             if (iStart > 0)
-                sDummy = sReturnValue.Substring(0, iStart);
+                sDummy = sValue.Substring(0, iStart);
 
             sDummy += sNew;
 
-            if (sReturnValue.Length - sDummy.Length > 0)
-                sDummy += sReturnValue.Substring(sDummy.Length, sReturnValue.Length - sDummy.Length);
+            if (sValue.Length - sDummy.Length > 0)
+                sDummy += sValue.Substring(sDummy.Length, sValue.Length - sDummy.Length);
 
             return sDummy;
         }
