@@ -504,7 +504,7 @@ namespace Archiver
 
         private string ChangeCase(string sValue, int iStartIndex, int iEndIndex, Boolean bUpperCase)
         {
-            string sDummy = "";
+            string sResult = "";
             string sNew = "";
 
             if (sValue == "") return "";
@@ -530,14 +530,14 @@ namespace Archiver
 
             // build the new value
             if (iStart > 0)
-                sDummy = sValue.Substring(0, iStart);
+                sResult = sValue.Substring(0, iStart);
 
-            sDummy += sNew;
+            sResult += sNew;
 
-            if (sValue.Length - sDummy.Length > 0)
-                sDummy += sValue.Substring(sDummy.Length, sValue.Length - sDummy.Length);
+            if (sValue.Length - sResult.Length > 0)
+                sResult += sValue.Substring(sResult.Length, sValue.Length - sResult.Length);
 
-            return sDummy;
+            return sResult;
         }
 
         private string RemoveChars(string sValue, string sChars)
