@@ -125,9 +125,9 @@ namespace Archiver
       this.m_tFormColors = this.m_tOptions.m_tFormColors.CreateCopy();
       this.m_tRenaming = tRenaming;
       this.m_tImageList = tImageList;
-      this.m_tOptions.m_tPosRenameForm.SetToForm((Form) this);
+      this.m_tOptions.m_tPosRenameForm.SetToForm(this);
       this.LisFiles.SmallImageList = this.m_tImageList;
-      this.LisFiles.GetType().GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue((object) this.LisFiles, (object) true, (object[]) null);
+      this.LisFiles.GetType().GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(this.LisFiles, true, null);
       this.m_bWasMaximized = false;
       this.m_bRecentNameUpdate = false;
       this.m_bImmediateMode = false;
@@ -137,30 +137,30 @@ namespace Archiver
       this.TbcMain.TabIndex = 0;
       this.CbbDate.Items.Clear();
       for (int iIdx = 0; iIdx < this.m_tOptions.m_tDefaults.m_slRenameDates.Count; ++iIdx)
-        this.CbbDate.Items.Add((object) this.m_tOptions.m_tDefaults.m_slRenameDates[iIdx]);
+        this.CbbDate.Items.Add(this.m_tOptions.m_tDefaults.m_slRenameDates[iIdx]);
       this.CbbOrder.Items.Clear();
       for (int iIdx = 0; iIdx < this.m_tOptions.m_tDefaults.m_slRenameOrders.Count; ++iIdx)
-        this.CbbOrder.Items.Add((object) this.m_tOptions.m_tDefaults.m_slRenameOrders[iIdx]);
+        this.CbbOrder.Items.Add(this.m_tOptions.m_tDefaults.m_slRenameOrders[iIdx]);
       this.CbbReplaceOldValue.Items.Clear();
       for (int iIdx = 0; iIdx < this.m_tOptions.m_tDefaults.m_slRenameReplaceOldValues.Count; ++iIdx)
-        this.CbbReplaceOldValue.Items.Add((object) this.m_tOptions.m_tDefaults.m_slRenameReplaceOldValues[iIdx]);
+        this.CbbReplaceOldValue.Items.Add(this.m_tOptions.m_tDefaults.m_slRenameReplaceOldValues[iIdx]);
       this.CbbReplaceNewValue.Items.Clear();
       for (int iIdx = 0; iIdx < this.m_tOptions.m_tDefaults.m_slRenameReplaceNewValues.Count; ++iIdx)
-        this.CbbReplaceNewValue.Items.Add((object) this.m_tOptions.m_tDefaults.m_slRenameReplaceNewValues[iIdx]);
+        this.CbbReplaceNewValue.Items.Add(this.m_tOptions.m_tDefaults.m_slRenameReplaceNewValues[iIdx]);
       this.CbbFileType.Items.Clear();
       for (int iIdx = 0; iIdx < this.m_tOptions.m_tDefaults.m_slRenameExtensions.Count; ++iIdx)
-        this.CbbFileType.Items.Add((object) this.m_tOptions.m_tDefaults.m_slRenameExtensions[iIdx]);
+        this.CbbFileType.Items.Add(this.m_tOptions.m_tDefaults.m_slRenameExtensions[iIdx]);
       this.UpdateFileList();
       this.SizeListViewColumns();
       this.GetRenamingSettings();
       this.m_bLoading = false;
       if (this.m_tRenaming.m_bRenameByNumber && this.m_tOptions.m_bRenameCalcDigits)
       {
-        this.m_tRenaming.m_iRenameByNumberDigits = (int) Math.Log10((double) this.m_tRenaming.m_slFiles.Count) + 1;
-        this.UpdNumberDigits.Value = (Decimal) this.m_tRenaming.m_iRenameByNumberDigits;
+        this.m_tRenaming.m_iRenameByNumberDigits = (int) Math.Log10(this.m_tRenaming.m_slFiles.Count) + 1;
+        this.UpdNumberDigits.Value = this.m_tRenaming.m_iRenameByNumberDigits;
       }
       this.ChkPreview.Checked = this.m_tOptions.m_bRenamePreview;
-      this.m_tFormColors.AssignColorsToForm((Form) this);
+      this.m_tFormColors.AssignColorsToForm(this);
       this.ChkFileName.BackColor = this.m_tFormColors.GetCustomColor("Header");
       this.ChkNumber.BackColor = this.ChkFileName.BackColor;
       this.ChkDate.BackColor = this.ChkFileName.BackColor;
@@ -200,7 +200,7 @@ namespace Archiver
       if (this.PnlFileName.Visible && this.CbbFileName.Text != "")
         this.AddRecentName(this.CbbFileName.Text, true);
       this.SetRenamingSettings();
-      this.m_tOptions.m_tPosRenameForm.GetFromForm((Form) this, false);
+      this.m_tOptions.m_tPosRenameForm.GetFromForm(this, false);
     }
 
     private void FrmRename_Resize(Object sender, EventArgs e)
@@ -490,7 +490,7 @@ namespace Archiver
 
     private void BtnCheck_Click(Object sender, EventArgs e)
     {
-      FrmMessageBox frmMessageBox = new FrmMessageBox(this.Font, this.m_tLanguage, this.m_tOptions, (Form) this);
+      FrmMessageBox frmMessageBox = new FrmMessageBox(this.Font, this.m_tLanguage, this.m_tOptions, this);
       Int32 num1 = 0;
       this.DoPreview();
       for (Int32 index = 0; index < this.LisFiles.Items.Count; ++index)
