@@ -231,21 +231,21 @@ namespace Archiver
         return;
       this.MemOldNames.Text = "";
       this.MemNewNames.Text = "";
-      StringBuilder stringBuilder1 = new StringBuilder();
-      StringBuilder stringBuilder2 = new StringBuilder();
+      StringBuilder sbOldNames = new StringBuilder();
+      StringBuilder sbNewNames = new StringBuilder();
       for (Int32 index = 0; index < this.LisFiles.Items.Count; ++index)
       {
-        stringBuilder1.Append(this.LisFiles.Items[index].SubItems[ClassOptions.RENAME_COL_OLDNAME].Text);
-        stringBuilder2.Append(this.LisFiles.Items[index].SubItems[ClassOptions.RENAME_COL_NEWNAME].Text);
+        sbOldNames.Append(this.LisFiles.Items[index].SubItems[ClassOptions.RENAME_COL_OLDNAME].Text);
+        sbNewNames.Append(this.LisFiles.Items[index].SubItems[ClassOptions.RENAME_COL_NEWNAME].Text);
         if (index < this.LisFiles.Items.Count - 1)
         {
-          stringBuilder1.Append(ClassOptions.ARCHIVER_LINEFEED);
-          stringBuilder2.Append(ClassOptions.ARCHIVER_LINEFEED);
+          sbOldNames.Append(ClassOptions.ARCHIVER_LINEFEED);
+          sbNewNames.Append(ClassOptions.ARCHIVER_LINEFEED);
         }
         Application.DoEvents();
       }
-      this.MemOldNames.Text = stringBuilder1.ToString();
-      this.MemNewNames.Text = stringBuilder2.ToString();
+      this.MemOldNames.Text = sbOldNames.ToString();
+      this.MemNewNames.Text = sbNewNames.ToString();
     }
 
     private void ChkFileName_CheckedChanged(Object sender, EventArgs e)
