@@ -273,15 +273,15 @@ namespace Archiver
 
     private void BtnFileNameEdit_Click(Object sender, EventArgs e)
     {
-      List<String> slValues = new List<String>((IEnumerable<String>) this.m_tOptions.m_tDefaults.GetRenameNameDefaults());
-      List<String> slMemory = new List<String>((IEnumerable<String>) this.m_tRenaming.m_saRenameByNameNewName);
-      FrmEditor frmEditor = new FrmEditor(this.Font, this.m_tLanguage, this.m_tOptions, slMemory, slValues);
+      List<String> slDefaults = new List<String>(this.m_tOptions.m_tDefaults.GetRenameNameDefaults());
+      List<String> slRecentNames = new List<String>(this.m_tRenaming.m_saRenameByNameNewName);
+      FrmEditor frmEditor = new FrmEditor(this.Font, this.m_tLanguage, this.m_tOptions, slRecentNames, slDefaults);
       if (frmEditor.ShowDialog() != DialogResult.OK)
         return;
       List<String> editorValues = frmEditor.GetEditorValues();
       this.CbbFileName.Items.Clear();
       for (Int32 index = 0; index < editorValues.Count; ++index)
-        this.CbbFileName.Items.Add((object) editorValues[index]);
+        this.CbbFileName.Items.Add(editorValues[index]);
     }
 
     private void ChkNumber_CheckedChanged(Object sender, EventArgs e)
