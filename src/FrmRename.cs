@@ -300,14 +300,14 @@ namespace Archiver
 
     private void BtnDateEdit_Click(Object sender, EventArgs e)
     {
-      List<String> editorValuesDefault = new List<String>((IEnumerable<String>) this.m_tOptions.m_tDefaults.GetRenameDateDefaults());
-      FrmEditor frmEditor = new FrmEditor(this.Font, this.m_tLanguage, this.m_tOptions, this.m_tOptions.m_tDefaults.m_slRenameDates, editorValuesDefault);
+      List<String> slDefaults = new List<String>(this.m_tOptions.m_tDefaults.GetRenameDateDefaults());
+      FrmEditor frmEditor = new FrmEditor(this.Font, this.m_tLanguage, this.m_tOptions, this.m_tOptions.m_tDefaults.m_slRenameDates, slDefaults);
       if (frmEditor.ShowDialog() != DialogResult.OK)
         return;
       this.m_tOptions.m_tDefaults.m_slRenameDates = frmEditor.GetEditorValues();
       this.CbbDate.Items.Clear();
       for (Int32 index = 0; index < this.m_tOptions.m_tDefaults.m_slRenameDates.Count; ++index)
-        this.CbbDate.Items.Add((Object) this.m_tOptions.m_tDefaults.m_slRenameDates[index]);
+        this.CbbDate.Items.Add(this.m_tOptions.m_tDefaults.m_slRenameDates[index]);
     }
 
     private void ChkOldName_CheckedChanged(Object sender, EventArgs e)
@@ -348,38 +348,38 @@ namespace Archiver
 
     private void BtnOrderEdit_Click(Object sender, EventArgs e)
     {
-      List<String> editorValuesDefault = new List<String>((IEnumerable<String>) this.m_tOptions.m_tDefaults.GetRenameOrderDefaults());
-      FrmEditor frmEditor = new FrmEditor(this.Font, this.m_tLanguage, this.m_tOptions, this.m_tOptions.m_tDefaults.m_slRenameOrders, editorValuesDefault);
+      List<String> slDefaults = new List<String>(this.m_tOptions.m_tDefaults.GetRenameOrderDefaults());
+      FrmEditor frmEditor = new FrmEditor(this.Font, this.m_tLanguage, this.m_tOptions, this.m_tOptions.m_tDefaults.m_slRenameOrders, slDefaults);
       if (frmEditor.ShowDialog() != DialogResult.OK)
         return;
       this.m_tOptions.m_tDefaults.m_slRenameOrders = frmEditor.GetEditorValues();
       this.CbbOrder.Items.Clear();
       for (Int32 index = 0; index < this.m_tOptions.m_tDefaults.m_slRenameOrders.Count; ++index)
-        this.CbbOrder.Items.Add((Object) this.m_tOptions.m_tDefaults.m_slRenameOrders[index]);
+        this.CbbOrder.Items.Add(this.m_tOptions.m_tDefaults.m_slRenameOrders[index]);
     }
 
     private void BtnReplaceOldValueEdit_Click(Object sender, EventArgs e)
     {
-      List<String> editorValuesDefault = new List<String>((IEnumerable<String>) this.m_tOptions.m_tDefaults.GetRenameReplaceOldValueDefaults());
-      FrmEditor frmEditor = new FrmEditor(this.Font, this.m_tLanguage, this.m_tOptions, this.m_tOptions.m_tDefaults.m_slRenameReplaceOldValues, editorValuesDefault);
+      List<String> slDefaults = new List<String>(this.m_tOptions.m_tDefaults.GetRenameReplaceOldValueDefaults());
+      FrmEditor frmEditor = new FrmEditor(this.Font, this.m_tLanguage, this.m_tOptions, this.m_tOptions.m_tDefaults.m_slRenameReplaceOldValues, slDefaults);
       if (frmEditor.ShowDialog() != DialogResult.OK)
         return;
       this.m_tOptions.m_tDefaults.m_slRenameReplaceOldValues = frmEditor.GetEditorValues();
       this.CbbReplaceOldValue.Items.Clear();
       for (Int32 index = 0; index < this.m_tOptions.m_tDefaults.m_slRenameReplaceOldValues.Count; ++index)
-        this.CbbReplaceOldValue.Items.Add((Object) this.m_tOptions.m_tDefaults.m_slRenameReplaceOldValues[index]);
+        this.CbbReplaceOldValue.Items.Add(this.m_tOptions.m_tDefaults.m_slRenameReplaceOldValues[index]);
     }
 
     private void BtnReplaceNewValueEdit_Click(Object sender, EventArgs e)
     {
-      List<String> editorValuesDefault = new List<String>((IEnumerable<String>) this.m_tOptions.m_tDefaults.GetRenameReplaceNewValueDefaults());
-      FrmEditor frmEditor = new FrmEditor(this.Font, this.m_tLanguage, this.m_tOptions, this.m_tOptions.m_tDefaults.m_slRenameReplaceNewValues, editorValuesDefault);
+      List<String> slDefaults = new List<String>(this.m_tOptions.m_tDefaults.GetRenameReplaceNewValueDefaults());
+      FrmEditor frmEditor = new FrmEditor(this.Font, this.m_tLanguage, this.m_tOptions, this.m_tOptions.m_tDefaults.m_slRenameReplaceNewValues, slDefaults);
       if (frmEditor.ShowDialog() != DialogResult.OK)
         return;
       this.m_tOptions.m_tDefaults.m_slRenameReplaceNewValues = frmEditor.GetEditorValues();
       this.CbbReplaceNewValue.Items.Clear();
       for (Int32 index = 0; index < this.m_tOptions.m_tDefaults.m_slRenameReplaceNewValues.Count; ++index)
-        this.CbbReplaceNewValue.Items.Add((Object) this.m_tOptions.m_tDefaults.m_slRenameReplaceNewValues[index]);
+        this.CbbReplaceNewValue.Items.Add(this.m_tOptions.m_tDefaults.m_slRenameReplaceNewValues[index]);
     }
 
     private void ChkFileType_CheckedChanged(Object sender, EventArgs e)
@@ -390,14 +390,14 @@ namespace Archiver
 
     private void BtnFileTypeEdit_Click(Object sender, EventArgs e)
     {
-      List<String> editorValuesDefault = new List<String>((IEnumerable<String>) this.m_tOptions.m_tDefaults.GetRenameExtensionDefaults());
-      FrmEditor frmEditor = new FrmEditor(this.Font, this.m_tLanguage, this.m_tOptions, this.m_tOptions.m_tDefaults.m_slRenameExtensions, editorValuesDefault);
+      List<String> slDefaults = new List<String>(this.m_tOptions.m_tDefaults.GetRenameExtensionDefaults());
+      FrmEditor frmEditor = new FrmEditor(this.Font, this.m_tLanguage, this.m_tOptions, this.m_tOptions.m_tDefaults.m_slRenameExtensions, slDefaults);
       if (frmEditor.ShowDialog() != DialogResult.OK)
         return;
       this.m_tOptions.m_tDefaults.m_slRenameExtensions = frmEditor.GetEditorValues();
       this.CbbFileType.Items.Clear();
       for (Int32 index = 0; index < this.m_tOptions.m_tDefaults.m_slRenameExtensions.Count; ++index)
-        this.CbbFileType.Items.Add((Object) this.m_tOptions.m_tDefaults.m_slRenameExtensions[index]);
+        this.CbbFileType.Items.Add(this.m_tOptions.m_tDefaults.m_slRenameExtensions[index]);
     }
 
     private void ChkFileFolder_CheckedChanged(Object sender, EventArgs e)
