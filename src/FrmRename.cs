@@ -288,7 +288,7 @@ namespace Archiver
     {
       this.PnlNumber.Visible = this.ChkNumber.Checked;
       if (this.PnlNumber.Visible && this.m_tOptions.m_bRenameCalcDigits)
-        this.UpdNumberDigits.Value = (Decimal) ((Int32) Math.Log10((Double) this.m_tRenaming.m_slFiles.Count) + 1);
+        this.UpdNumberDigits.Value = (Int32) Math.Log10(this.m_tRenaming.m_slFiles.Count) + 1;
       this.DoPreview();
     }
 
@@ -632,7 +632,7 @@ namespace Archiver
         if (this.m_tRenaming.m_bRenameByNumber)
         {
           this.EdtNumberStart.Text = this.m_tRenaming.m_sRenameByNumberStart;
-          this.UpdNumberDigits.Value = (Decimal) this.m_tRenaming.m_iRenameByNumberDigits;
+          this.UpdNumberDigits.Value = this.m_tRenaming.m_iRenameByNumberDigits;
           this.EdtNumberFill.Text = this.m_tRenaming.m_sRenameByNumberFill;
           this.EdtNumberRadix.Text = this.m_tRenaming.m_iRenameByNumberRadix.ToString();
         }
