@@ -425,8 +425,7 @@ namespace Archiver
 
     private void CbbZIPToFile_TextChanged(Object sender, EventArgs e)
     {
-      String zipToFileName = this.m_tRenaming.GetZIPToFileName(this.CbbZIPToFile.Text, this.m_tOptions.m_sPathSeparator);
-      this.LblZIPToFileName.Text = zipToFileName;
+      this.LblZIPToFileName.Text = this.m_tRenaming.GetZIPToFileName(this.CbbZIPToFile.Text, this.m_tOptions.m_sPathSeparator);
     }
 
     private void ChkCase_CheckedChanged(Object sender, EventArgs e)
