@@ -490,36 +490,36 @@ namespace Archiver
     private void BtnCheck_Click(Object sender, EventArgs e)
     {
       FrmMessageBox frmMessageBox = new FrmMessageBox(this.Font, this.m_tLanguage, this.m_tOptions, this);
-      Int32 num1 = 0;
+      Int32 iWarnings = 0;
       this.DoPreview();
       for (Int32 index = 0; index < this.LisFiles.Items.Count; ++index)
       {
         this.LisFiles.Items[index].ImageIndex = this.m_tOptions.GetResultImageIndex(false);
-        String slFile = this.m_tRenaming.m_slFiles[index];
-        String str;
+        String sFile = this.m_tRenaming.m_slFiles[index];
+        String sNewName;
         if (!this.m_tRenaming.m_bManualRenaming)
-          str = this.m_tRenaming.GetRenamingName(slFile, index, false);
+          sNewName = this.m_tRenaming.GetRenamingName(sFile, index, false);
         else
-          str = this.m_tRenaming.GetManualRenamingName(index);
-        if (slFile == str || File.Exists(str))
+          sNewName = this.m_tRenaming.GetManualRenamingName(index);
+        if (sFile == sNewName || File.Exists(sNewName))
         {
-          ++num1;
+          ++iWarnings;
           this.LisFiles.Items[index].ImageIndex = this.m_tOptions.GetResultImageIndex(true);
         }
         else
         {
-          String str1 = str;
+          String sFileNewName = sNewName;
           for (Int32 itemIndex = 0; itemIndex < this.LisFiles.Items.Count; ++itemIndex)
           {
             if (itemIndex != index)
             {
               if (!this.m_tRenaming.m_bManualRenaming)
-                str = this.m_tRenaming.GetRenamingName(this.m_tRenaming.m_slFiles[itemIndex], itemIndex, false);
+                sNewName = this.m_tRenaming.GetRenamingName(this.m_tRenaming.m_slFiles[itemIndex], itemIndex, false);
               else
-                str = this.m_tRenaming.GetManualRenamingName(itemIndex);
-              if (str1 == str)
+                sNewName = this.m_tRenaming.GetManualRenamingName(itemIndex);
+              if (sFileNewName == sNewName)
               {
-                ++num1;
+                ++iWarnings;
                 this.LisFiles.Items[index].ImageIndex = this.m_tOptions.GetResultImageIndex(true);
                 break;
               }
@@ -527,10 +527,9 @@ namespace Archiver
           }
         }
       }
-      if (num1 <= 0)
+      if (iWarnings <= 0)
         return;
-      String str2 = String.Format(this.m_sMRenamingWarning, (Object) num1);
-      frmMessageBox.DoMessageBox(str2, FrmMessageBox.MessageBoxType.MBT_WARNING);
+      frmMessageBox.DoMessageBox(String.Format(this.m_sMRenamingWarning, iWarnings), FrmMessageBox.MessageBoxType.MBT_WARNING);
     }
 
     private void UpdateFileList()
