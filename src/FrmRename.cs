@@ -537,13 +537,13 @@ namespace Archiver
       this.LisFiles.Items.Clear();
       for (Int32 index = 0; index < this.m_tRenaming.m_slFiles.Count; ++index)
       {
-        String slFile = this.m_tRenaming.m_slFiles[index];
-        ListViewItem listViewItem = this.LisFiles.Items.Add(Path.GetFileName(slFile));
-        listViewItem.SubItems.Add("");
-        if (File.Exists(slFile))
-          listViewItem.ImageIndex = 0;
+        String sFile = this.m_tRenaming.m_slFiles[index];
+        ListViewItem tItem = this.LisFiles.Items.Add(Path.GetFileName(sFile));
+        tItem.SubItems.Add("");
+        if (File.Exists(sFile))
+          tItem.ImageIndex = 0;
         else
-          listViewItem.ImageIndex = 1;
+          tItem.ImageIndex = 1;
       }
     }
 
