@@ -552,9 +552,9 @@ namespace Archiver
       if (this.m_tOptions != null)
       {
         this.LisFiles.BeginUpdate();
-        Int32 width = this.LisFiles.Width - this.m_tOptions.CalcDPIValue(20);
-        this.LisFiles.Columns[ClassOptions.RENAME_COL_OLDNAME].Width = (Int32) ((Double) width * 0.5);
-        this.LisFiles.Columns[ClassOptions.RENAME_COL_NEWNAME].Width = (Int32) ((Double) width * 0.5);
+        Int32 iTotalWidth = this.LisFiles.Width - this.m_tOptions.CalcDPIValue(20);
+        this.LisFiles.Columns[ClassOptions.RENAME_COL_OLDNAME].Width = (Int32) (iTotalWidth * 0.5);
+        this.LisFiles.Columns[ClassOptions.RENAME_COL_NEWNAME].Width = (Int32) (iTotalWidth * 0.5);
         this.LisFiles.EndUpdate();
       }
       this.MemOldNames.Width = (this.PnlTop.Width - this.m_tOptions.CalcDPIValue(20)) / 2;
