@@ -593,21 +593,20 @@ namespace Archiver
         return;
       this.SetRenamingSettings();
       if (this.ChkZIPToFile.Checked)
-        this.CbbZIPToFile_TextChanged((Object) null, (EventArgs) null);
+        this.CbbZIPToFile_TextChanged(null, null);
       int position = 0;
       for (int index = 0; index < this.m_tRenaming.m_slFiles.Count; ++index)
       {
         try
         {
-          String slFile = this.m_tRenaming.m_slFiles[index];
-          String s;
+          String sFile = this.m_tRenaming.m_slFiles[index];
+          String sNewName;
           if (!this.m_tRenaming.m_bManualRenaming)
-            s = this.m_tRenaming.GetRenamingName(slFile, position, false);
+            sNewName = this.m_tRenaming.GetRenamingName(sFile, position, false);
           else
-            s = this.m_tRenaming.GetManualRenamingName(index);
-          s = this.m_tRenaming.RemoveIllegalPathChars(s);
-          String fileName = Path.GetFileName(s);
-          this.LisFiles.Items[index].SubItems[ClassOptions.RENAME_COL_NEWNAME].Text = fileName;
+            sNewName = this.m_tRenaming.GetManualRenamingName(index);
+          sNewName = this.m_tRenaming.RemoveIllegalPathChars(sNewName);
+          this.LisFiles.Items[index].SubItems[ClassOptions.RENAME_COL_NEWNAME].Text = Path.GetFileName(sNewName);
         }
         catch (Exception)
         {
