@@ -856,12 +856,12 @@ namespace Archiver
       this.ChkFolderEnd.Text = this.ChkOldNameEnd.Text;
       this.ChkCaseStart.Text = this.ChkOldNameStart.Text;
       this.ChkCaseEnd.Text = this.ChkOldNameEnd.Text;
-      this.TolTip.SetToolTip((Control) this.BtnFileNameEdit, this.m_tLanguage.EntryGetString("FrmRename.BtnFileNameEdit", "Edit values"));
-      this.TolTip.SetToolTip((Control) this.BtnDateEdit, this.m_tLanguage.EntryGetString("FrmRename.BtnFileNameEdit", "Edit values"));
-      this.TolTip.SetToolTip((Control) this.BtnOrderEdit, this.m_tLanguage.EntryGetString("FrmRename.BtnFileNameEdit", "Edit values"));
-      this.TolTip.SetToolTip((Control) this.BtnReplaceOldValueEdit, this.m_tLanguage.EntryGetString("FrmRename.BtnFileNameEdit", "Edit values"));
-      this.TolTip.SetToolTip((Control) this.BtnReplaceNewValueEdit, this.m_tLanguage.EntryGetString("FrmRename.BtnFileNameEdit", "Edit values"));
-      this.TolTip.SetToolTip((Control) this.BtnFileTypeEdit, this.m_tLanguage.EntryGetString("FrmRename.BtnFileNameEdit", "Edit values"));
+      this.TolTip.SetToolTip(this.BtnFileNameEdit, this.m_tLanguage.EntryGetString("FrmRename.BtnFileNameEdit", "Edit values"));
+      this.TolTip.SetToolTip(this.BtnDateEdit, this.m_tLanguage.EntryGetString("FrmRename.BtnFileNameEdit", "Edit values"));
+      this.TolTip.SetToolTip(this.BtnOrderEdit, this.m_tLanguage.EntryGetString("FrmRename.BtnFileNameEdit", "Edit values"));
+      this.TolTip.SetToolTip(this.BtnReplaceOldValueEdit, this.m_tLanguage.EntryGetString("FrmRename.BtnFileNameEdit", "Edit values"));
+      this.TolTip.SetToolTip(this.BtnReplaceNewValueEdit, this.m_tLanguage.EntryGetString("FrmRename.BtnFileNameEdit", "Edit values"));
+      this.TolTip.SetToolTip(this.BtnFileTypeEdit, this.m_tLanguage.EntryGetString("FrmRename.BtnFileNameEdit", "Edit values"));
     }
 
     protected override void Dispose(Boolean disposing)
