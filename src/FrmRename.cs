@@ -541,9 +541,9 @@ namespace Archiver
         ListViewItem tItem = this.LisFiles.Items.Add(Path.GetFileName(sFile));
         tItem.SubItems.Add("");
         if (File.Exists(sFile))
-          tItem.ImageIndex = 0;
+          tItem.ImageIndex = ClassOptions.IMAGE_INDEX_OK;
         else
-          tItem.ImageIndex = 1;
+          tItem.ImageIndex = ClassOptions.IMAGE_INDEX_FAILED;
       }
     }
 
