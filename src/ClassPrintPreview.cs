@@ -130,7 +130,7 @@ namespace Archiver
             int iStrWidth;
             int iOffset = 17;
 
-            int iOffset2 = m_iGraphicWidth / (CPPRV_LINECOUNT - 20);            
+            int iMargin = m_iGraphicWidth / (CPPRV_LINECOUNT - 20);            
 
             string strTitle;
             Point Start;
@@ -154,8 +154,8 @@ namespace Archiver
                                   m_iGraphicHeight / iOffset - tFont.Height);
 
             // draw the line
-            Start = new Point(iOffset2, m_iGraphicHeight / iOffset + iOffset2);
-            End = new Point(m_iGraphicWidth - iOffset2, m_iGraphicHeight / iOffset + iOffset2);
+            Start = new Point(iMargin, m_iGraphicHeight / iOffset + iMargin);
+            End = new Point(m_iGraphicWidth - iMargin, m_iGraphicHeight / iOffset + iMargin);
             m_tGraphic.DrawLine(tPen, Start, End);
 
             // add page numbers yes / no
@@ -171,7 +171,7 @@ namespace Archiver
                 StrSize = m_tGraphic.MeasureString(strTitle, tFont);
                 iStrWidth = (int)StrSize.Width;
 
-                m_tGraphic.DrawString(strTitle, tFont, tBrush, m_iGraphicWidth - iOffset2 - iStrWidth,
+                m_tGraphic.DrawString(strTitle, tFont, tBrush, m_iGraphicWidth - iMargin - iStrWidth,
                                       m_iGraphicHeight / iOffset - 2 * (m_iGraphicHeight / 45));
             }
 
@@ -185,7 +185,7 @@ namespace Archiver
             int iOffset = 12;
 
             // helper variables
-            int iOffset2 = m_iGraphicWidth / (CPPRV_LINECOUNT - 20);            
+            int iMargin = m_iGraphicWidth / (CPPRV_LINECOUNT - 20);            
             int iX, iY, iWidth, iHeight, iRealStart, iLine;
             Boolean bQuitDraw = false;
 
@@ -201,12 +201,12 @@ namespace Archiver
             StrFormat.Trimming = StringTrimming.EllipsisCharacter;
 
             // calculate the height of the lines in the table
-            iHeight = m_iGraphicHeight - ((m_iGraphicHeight / iOffset) + 2 * iOffset2);
+            iHeight = m_iGraphicHeight - ((m_iGraphicHeight / iOffset) + 2 * iMargin);
             iHeight /= CPPRV_LINECOUNT + 1;
 
             // the rect for calculating
-            tRectangle = new Rectangle(iOffset2, (m_iGraphicHeight / iOffset) + iOffset2,
-                                       m_iGraphicWidth - 2 * iOffset2, iHeight * (CPPRV_LINECOUNT + 1));
+            tRectangle = new Rectangle(iMargin, (m_iGraphicHeight / iOffset) + iMargin,
+                                       m_iGraphicWidth - 2 * iMargin, iHeight * (CPPRV_LINECOUNT + 1));
             // create a font
             fSize = m_iGraphicHeight * CPPRV_CONTENT_FONT_PERC;
             tFont = new Font(m_tFont.Name, fSize, m_tFont.Style, GraphicsUnit.Pixel);
@@ -220,7 +220,7 @@ namespace Archiver
             for (; iLine <= CPPRV_LINECOUNT; iLine++)
             {
                 // startx
-                iX = iOffset2;
+                iX = iMargin;
 
                 // calc the height
                 iY = tRectangle.Top + (iLine * (tRectangle.Height / CPPRV_LINECOUNT)) + 1;
@@ -264,7 +264,7 @@ namespace Archiver
             }
 
             // drawing lines
-            iX = iOffset2;
+            iX = iMargin;
 
             // loop the columns
             for (int i = 0; i <= m_tDataTable.GetColumns(); i++)
@@ -300,11 +300,11 @@ namespace Archiver
             for (int i = 0; i <= CPPRV_LINECOUNT + 1; i++)
             {
                 // process the values
-                iX = iOffset2;
+                iX = iMargin;
                 iY = tRectangle.Top + (i * (tRectangle.Height / CPPRV_LINECOUNT));
                 Start = new Point(iX, iY);
 
-                iX = m_iGraphicWidth - iOffset2;
+                iX = m_iGraphicWidth - iMargin;
                 End = new Point(iX, iY);
 
                 // draw the line
@@ -321,9 +321,9 @@ namespace Archiver
             // clear last lines if necessary
             if (bQuitDraw)
             {                
-                tRectangle = new Rectangle(iOffset2 - 1, 
-                                          (m_iGraphicHeight / iOffset) + iOffset2 + (iLine + 1) * iHeight + 1,
-                                           m_iGraphicWidth - 2 * iOffset2 + 2,
+                tRectangle = new Rectangle(iMargin - 1, 
+                                          (m_iGraphicHeight / iOffset) + iMargin + (iLine + 1) * iHeight + 1,
+                                           m_iGraphicWidth - 2 * iMargin + 2,
                                        iHeight * (CPPRV_LINECOUNT - iLine) + 2);
 
                 m_tGraphic.FillRectangle(Brushes.White, tRectangle);
