@@ -909,28 +909,28 @@ namespace Archiver
             m_sXMLData += sTemp;
         }
         // ------------------------------------------------------------------------
-        private bool DeleteString(string sValue, string sInsertVal)
+        private bool DeleteString(string sEntryName, string sInsertVal)
         {
-            string sHelper;
+            string sIntro;
             string sOutro;
             string sBegin;
             string sEnd;
             int iIntro;
             int iOutro;
 
-            int iDeleteLength = 0;
+            int iRestLength = 0;
 
             if (m_bXMLStyle == true)
             {
-                sHelper = "<" + sValue + ">";
+                sIntro = "<" + sEntryName + ">";
             }
             else
             {
-                sHelper = sValue + "=\"";
+                sIntro = sEntryName + "=\"";
             }
 
             // The first occurrence of the opening marker is the entry that gets replaced.
-            iIntro = IndexOfEntry(sHelper, 0);
+            iIntro = IndexOfEntry(sIntro, 0);
             if (iIntro == -1)
             {
                 return false;
@@ -938,7 +938,7 @@ namespace Archiver
 
             if (m_bXMLStyle == true)
             {
-                sOutro = "</" + sValue + ">";
+                sOutro = "</" + sEntryName + ">";
             }
             else
             {
@@ -946,7 +946,7 @@ namespace Archiver
             }
 
             // The closing marker is searched only after the opening marker.
-            iOutro = m_sXMLData.IndexOf(sOutro, iIntro + sHelper.Length);
+            iOutro = m_sXMLData.IndexOf(sOutro, iIntro + sIntro.Length);
             if (iOutro == -1)
             {
                 return false;
@@ -965,10 +965,10 @@ namespace Archiver
 
             // Example: body "<A>1</A>" CRLF "<B>2</B>" CRLF, removing A: the cut ends at 8, moves
             // to 10 past the line end, and the rest starting at "<B>" is kept.
-            iDeleteLength = m_sXMLData.Length - iOutro;
-            if (iDeleteLength > 0)
+            iRestLength = m_sXMLData.Length - iOutro;
+            if (iRestLength > 0)
             {
-                sEnd = m_sXMLData.Substring(iOutro, iDeleteLength);
+                sEnd = m_sXMLData.Substring(iOutro, iRestLength);
             }
             else
             {
