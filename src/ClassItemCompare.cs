@@ -122,23 +122,23 @@ namespace Archiver
         {
             int iRet = 0;
             bool bDone = false;
-            ListViewItem tHelperA = tObjectA as ListViewItem;
-            ListViewItem tHelperB = tObjectB as ListViewItem;
+            ListViewItem tItemA = tObjectA as ListViewItem;
+            ListViewItem tItemB = tObjectB as ListViewItem;
 
-            if ((tHelperA == null) && (tHelperB == null))
+            if ((tItemA == null) && (tItemB == null))
             {
                 iRet = 0;
             }
-            else if (tHelperA == null)
+            else if (tItemA == null)
             {
                 iRet = -1;
             }
-            else if (tHelperB == null)
+            else if (tItemB == null)
             {
                 iRet = 1;
             }
 
-            if (tHelperA == tHelperB)
+            if (tItemA == tItemB)
             {
                 iRet = 0;
             }
@@ -149,7 +149,7 @@ namespace Archiver
             }
 
             // A column the items do not have makes the pair compare equal.
-            if ((Column.ColumnIndex >= tHelperA.SubItems.Count) || (Column.ColumnIndex >= tHelperB.SubItems.Count))
+            if ((Column.ColumnIndex >= tItemA.SubItems.Count) || (Column.ColumnIndex >= tItemB.SubItems.Count))
             {
                 return 0;   // also using unsorted mode
             }
@@ -164,13 +164,13 @@ namespace Archiver
             if (!Column.TextCompareOnly)
             {
                 DateTime tDateTimeA;
-                if (!DateTime.TryParse(tHelperA.SubItems[Column.ColumnIndex].Text, out tDateTimeA))
+                if (!DateTime.TryParse(tItemA.SubItems[Column.ColumnIndex].Text, out tDateTimeA))
                 {
                     tDateTimeA = DateTime.MinValue;
                 }
 
                 DateTime tDateTimeB;
-                if (!DateTime.TryParse(tHelperB.SubItems[Column.ColumnIndex].Text, out tDateTimeB))
+                if (!DateTime.TryParse(tItemB.SubItems[Column.ColumnIndex].Text, out tDateTimeB))
                 {
                     tDateTimeB = DateTime.MinValue;
                 }
@@ -187,13 +187,13 @@ namespace Archiver
                 if (!bDone)
                 {
                     decimal tDecimalA;
-                    if (!Decimal.TryParse(tHelperA.SubItems[Column.ColumnIndex].Text, out tDecimalA))
+                    if (!Decimal.TryParse(tItemA.SubItems[Column.ColumnIndex].Text, out tDecimalA))
                     {
                         tDecimalA = Decimal.MinValue;
                     }
 
                     decimal tDecimalB;
-                    if (!Decimal.TryParse(tHelperB.SubItems[Column.ColumnIndex].Text, out tDecimalB))
+                    if (!Decimal.TryParse(tItemB.SubItems[Column.ColumnIndex].Text, out tDecimalB))
                     {
                         tDecimalB = Decimal.MinValue;
                     }
@@ -214,11 +214,11 @@ namespace Archiver
             {
                 if (Column.IncludeImageIndex == true)
                 {
-                    iRet = String.Compare((tHelperA.ImageIndex.ToString() + tHelperA.SubItems[Column.ColumnIndex].Text), (tHelperB.ImageIndex.ToString() + tHelperB.SubItems[Column.ColumnIndex].Text));
+                    iRet = String.Compare((tItemA.ImageIndex.ToString() + tItemA.SubItems[Column.ColumnIndex].Text), (tItemB.ImageIndex.ToString() + tItemB.SubItems[Column.ColumnIndex].Text));
                 }
                 else
                 {
-                    iRet = String.Compare(tHelperA.SubItems[Column.ColumnIndex].Text, tHelperB.SubItems[Column.ColumnIndex].Text);
+                    iRet = String.Compare(tItemA.SubItems[Column.ColumnIndex].Text, tItemB.SubItems[Column.ColumnIndex].Text);
                 }
             }
 
