@@ -219,10 +219,10 @@ namespace Archiver
             for (int i = 0; i < tImageListDefaults.Images.Count; i++)
             {
                 tBitmap = new Bitmap(ThumbnailImageList.ImageSize.Width, ThumbnailImageList.ImageSize.Height);
-                Graphics graphics = Graphics.FromImage(tBitmap);
-                graphics.DrawImage(tImageListDefaults.Images[i], tDestionationRectangle, tSourceRectangle, GraphicsUnit.Pixel);
+                Graphics tGraphics = Graphics.FromImage(tBitmap);
+                tGraphics.DrawImage(tImageListDefaults.Images[i], tDestionationRectangle, tSourceRectangle, GraphicsUnit.Pixel);
                 ThumbnailImageList.Images.Add(tBitmap);
-                graphics.Dispose();
+                tGraphics.Dispose();
             }
 
             DefaultImageCount = tImageListDefaults.Images.Count;
