@@ -201,11 +201,11 @@ namespace Archiver
                 if ((double)tImageListDefaults.ImageSize.Width / tImageListDefaults.ImageSize.Height <
                     (double)ThumbnailImageList.ImageSize.Width / ThumbnailImageList.ImageSize.Height) // Default is narrower than the thumbnail, fit to its height
                 {
-                    iAreaWidth = (int)(iAreaHeight * ((double)tImageListDefaults.ImageSize.Width / (double)tImageListDefaults.ImageSize.Height));
+                    iAreaWidth = (int)(iAreaHeight * ((double)tImageListDefaults.ImageSize.Width / tImageListDefaults.ImageSize.Height));
                 }
                 else
                 {
-                    iAreaHeight = (int)(iAreaWidth * ((double)tImageListDefaults.ImageSize.Height / (double)tImageListDefaults.ImageSize.Width));
+                    iAreaHeight = (int)(iAreaWidth * ((double)tImageListDefaults.ImageSize.Height / tImageListDefaults.ImageSize.Width));
                 }
 
                 // Now get the start coords again
