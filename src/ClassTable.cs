@@ -212,9 +212,9 @@ namespace Archiver
 
             // Deep copy of table data to destionation
             tDestionation.m_sllData = new List<List<string>>(m_sllData.Count);
-            foreach (List<string> s in m_sllData)
+            foreach (List<string> slRow in m_sllData)
             {
-                tDestionation.m_sllData.Add(new List<string>(s));
+                tDestionation.m_sllData.Add(new List<string>(slRow));
             }
             tDestionation.m_iColumns = m_iColumns;
             tDestionation.m_iRows = m_iRows;
@@ -232,18 +232,18 @@ namespace Archiver
             }
 
             // Deep copy of table data to destionation
-            foreach (List<string> s in m_sllData)
+            foreach (List<string> slRow in m_sllData)
             {
-                tDestionation.m_sllData.Add(new List<string>(s));
+                tDestionation.m_sllData.Add(new List<string>(slRow));
             }
             tDestionation.m_iColumns = Math.Max(tDestionation.m_iColumns, m_iColumns);
             tDestionation.m_iRows += m_iRows;
 
             // Every row gets the common column count
-            foreach (List<string> s in tDestionation.m_sllData)
+            foreach (List<string> slRow in tDestionation.m_sllData)
             {
-                while (s.Count < tDestionation.m_iColumns)
-                    s.Add("");
+                while (slRow.Count < tDestionation.m_iColumns)
+                    slRow.Add("");
             }
 
             return true;
