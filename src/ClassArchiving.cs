@@ -395,89 +395,89 @@ namespace Archiver
         /// </summary>
         private string BuildArchivingPath(string sName, string sFolder, string sExtension, string sDateYear, string sDateMonth, string sDateDay, string sDateHour, string sDateMinute, string sDateSecond)
         {
-            string text = this.m_sArchivePathOrder;
+            string sPath = this.m_sArchivePathOrder;
             if (sName == "")
             {
-                text = text.Replace(CLASSARC_NAME_F, "");
+                sPath = sPath.Replace(CLASSARC_NAME_F, "");
             }
             else
             {
-                text = text.Replace(CLASSARC_NAME_F, sName + CLASSARC_PATH_SEPARATOR);
+                sPath = sPath.Replace(CLASSARC_NAME_F, sName + CLASSARC_PATH_SEPARATOR);
             }
-            text = text.Replace(CLASSARC_NAME, sName);
+            sPath = sPath.Replace(CLASSARC_NAME, sName);
             if (sFolder == "")
             {
-                text = text.Replace(CLASSARC_FOLDER_F, "");
+                sPath = sPath.Replace(CLASSARC_FOLDER_F, "");
             }
             else
             {
-                text = text.Replace(CLASSARC_FOLDER_F, sFolder + CLASSARC_PATH_SEPARATOR);
+                sPath = sPath.Replace(CLASSARC_FOLDER_F, sFolder + CLASSARC_PATH_SEPARATOR);
             }
-            text = text.Replace(CLASSARC_FOLDER, sFolder);
+            sPath = sPath.Replace(CLASSARC_FOLDER, sFolder);
             if (sExtension == "")
             {
-                text = text.Replace(CLASSARC_TYPE_F, "");
+                sPath = sPath.Replace(CLASSARC_TYPE_F, "");
             }
             else
             {
-                text = text.Replace(CLASSARC_TYPE_F, sExtension + CLASSARC_PATH_SEPARATOR);
+                sPath = sPath.Replace(CLASSARC_TYPE_F, sExtension + CLASSARC_PATH_SEPARATOR);
             }
-            text = text.Replace(CLASSARC_TYPE, sExtension);
+            sPath = sPath.Replace(CLASSARC_TYPE, sExtension);
             if (sDateYear == "")
             {
-                text = text.Replace(CLASSARC_DATEYEAR_F, "");
+                sPath = sPath.Replace(CLASSARC_DATEYEAR_F, "");
             }
             else
             {
-                text = text.Replace(CLASSARC_DATEYEAR_F, sDateYear + CLASSARC_PATH_SEPARATOR);
+                sPath = sPath.Replace(CLASSARC_DATEYEAR_F, sDateYear + CLASSARC_PATH_SEPARATOR);
             }
-            text = text.Replace(CLASSARC_DATEYEAR, sDateYear);
+            sPath = sPath.Replace(CLASSARC_DATEYEAR, sDateYear);
             if (sDateMonth == "")
             {
-                text = text.Replace(CLASSARC_DATEMONTH_F, "");
+                sPath = sPath.Replace(CLASSARC_DATEMONTH_F, "");
             }
             else
             {
-                text = text.Replace(CLASSARC_DATEMONTH_F, sDateMonth + CLASSARC_PATH_SEPARATOR);
+                sPath = sPath.Replace(CLASSARC_DATEMONTH_F, sDateMonth + CLASSARC_PATH_SEPARATOR);
             }
-            text = text.Replace(CLASSARC_DATEMONTH, sDateMonth);
+            sPath = sPath.Replace(CLASSARC_DATEMONTH, sDateMonth);
             if (sDateDay == "")
             {
-                text = text.Replace(CLASSARC_DATEDAY_F, "");
+                sPath = sPath.Replace(CLASSARC_DATEDAY_F, "");
             }
             else
             {
-                text = text.Replace(CLASSARC_DATEDAY_F, sDateDay + CLASSARC_PATH_SEPARATOR);
+                sPath = sPath.Replace(CLASSARC_DATEDAY_F, sDateDay + CLASSARC_PATH_SEPARATOR);
             }
-            text = text.Replace(CLASSARC_DATEDAY, sDateDay);
+            sPath = sPath.Replace(CLASSARC_DATEDAY, sDateDay);
             if (sDateHour == "")
             {
-                text = text.Replace(CLASSARC_DATEHOUR_F, "");
+                sPath = sPath.Replace(CLASSARC_DATEHOUR_F, "");
             }
             else
             {
-                text = text.Replace(CLASSARC_DATEHOUR_F, sDateHour + CLASSARC_PATH_SEPARATOR);
+                sPath = sPath.Replace(CLASSARC_DATEHOUR_F, sDateHour + CLASSARC_PATH_SEPARATOR);
             }
-            text = text.Replace(CLASSARC_DATEHOUR, sDateHour);
+            sPath = sPath.Replace(CLASSARC_DATEHOUR, sDateHour);
             if (sDateMinute == "")
             {
-                text = text.Replace(CLASSARC_DATEMINUTE_F, "");
+                sPath = sPath.Replace(CLASSARC_DATEMINUTE_F, "");
             }
             else
             {
-                text = text.Replace(CLASSARC_DATEMINUTE_F, sDateMinute + CLASSARC_PATH_SEPARATOR);
+                sPath = sPath.Replace(CLASSARC_DATEMINUTE_F, sDateMinute + CLASSARC_PATH_SEPARATOR);
             }
-            text = text.Replace(CLASSARC_DATEMINUTE, sDateMinute);
+            sPath = sPath.Replace(CLASSARC_DATEMINUTE, sDateMinute);
             if (sDateSecond == "")
             {
-                text = text.Replace(CLASSARC_DATESECOND_F, "");
+                sPath = sPath.Replace(CLASSARC_DATESECOND_F, "");
             }
             else
             {
-                text = text.Replace(CLASSARC_DATESECOND_F, sDateSecond + CLASSARC_PATH_SEPARATOR);
+                sPath = sPath.Replace(CLASSARC_DATESECOND_F, sDateSecond + CLASSARC_PATH_SEPARATOR);
             }
-            text = text.Replace(CLASSARC_DATESECOND, sDateSecond);
-            return text;
+            sPath = sPath.Replace(CLASSARC_DATESECOND, sDateSecond);
+            return sPath;
         }
 
         /// <summary>
