@@ -11,7 +11,7 @@ namespace Archiver
         public static Boolean CPPRV_ADDPAGENUMBERS_DEF = false;
         public static Boolean CPPRV_DRAWBORDER_DEF = true;
         public static Boolean CPPRV_DRAWLINES_DEF = true;
-        public static Double CPPRPV_FACTOR_DEF = 0.707442;
+        public static Double CPPRV_FACTOR_DEF = 0.707442;
         public static float CPPRV_HEADER_FONT_PERC = 0.017f;
         public static float CPPRV_HEADERPAGES_FONT_PERC = 0.0156f;
         public static float CPPRV_CONTENT_FONT_PERC = 0.0111f;
