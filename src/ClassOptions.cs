@@ -42,7 +42,7 @@ namespace Archiver
         public static int DATE_COL_NEWDATE = 2;
         public static int RENAME_COL_OLDNAME = 0;
         public static int RENAME_COL_NEWNAME = 1;
-        public static int RENAME_TABINDEX_MANUAL = 1;
+        public static int RENAME_TABINDEX_MANUAL = 3;
         public static int UNDO_COL_NAME = 0;
         public static int UNDO_COL_OLDVALUE = 1;
         public static int UNDO_COL_NEWVALUE = 2;

@@ -113,6 +113,26 @@ namespace Archiver.Tests
         }
 
         [Fact]
+        public void ManualRenameTabRenamesToTheTypedNames()
+        {
+            using (ClassTestHelper tHelper = new ClassTestHelper())
+            {
+                tHelper.AddFile("a.mp3");
+                tHelper.AddFile("b.mp3");
+                tHelper.m_tForm.AddFiles(tHelper.m_sFolder, "*.mp3");
+
+                ClassTestHelper.RunDialog<FrmRename>(() => tHelper.Click("Rename"), tDialog =>
+                {
+                    ClassTestHelper.FindControl<TabControl>(tDialog, "TbcMain").SelectedTab = ClassTestHelper.FindControl<TabPage>(tDialog, "TabManualRename");
+                    ClassTestHelper.FindControl<TextBox>(tDialog, "MemNewNames").Text = "first.mp3\r\nsecond.mp3";
+                    ClassTestHelper.FindControl<Button>(tDialog, "BtnOK").PerformClick();
+                });
+
+                Assert.Equal(new[] { "first.mp3", "second.mp3" }, Directory.GetFiles(tHelper.m_sFolder, "*.mp3").Select(Path.GetFileName).OrderBy(s => s));
+            }
+        }
+
+        [Fact]
         public void ReplaceAllWithAMalformedRegExLeavesTheText()
         {
             using (ClassTestHelper tHelper = new ClassTestHelper())
